@@ -1,0 +1,72 @@
+using UnityEngine;
+using UnityEngine.UI;
+using GoogleMobileAds.Api;
+public partial class DiceSwipeControl : MonoBehaviour {
+	/// <summary>
+	/// n picks the enemy type and the placer button; b picks the board spot. n from 0 to 32 gives
+	/// type 0, 33 to 64 type 1, 65 and above type 2.
+	/// </summary>
+	public void EnemyPlacerMultiPlayerReceive(int n,int b)
+	{
+		int RandomEnemy;
+		if (n <33) {
+			RandomEnemy=0;
+		} else if (n<65){
+			RandomEnemy=1;
+		} else 
+		{
+			RandomEnemy=2;
+		}
+	 g= Instantiate (EnimesPrefab[RandomEnemy],EnemiesPoints[b].transform.position, EnemiesPoints[b].transform.rotation) as GameObject;
+    	g.GetComponent<enemyRotaterScript>().target=EnemiesPoints[b].transform.parent;
+		g.transform.parent = EnemiesPoints[b].transform.parent.gameObject.transform;
+		// Renaming the spot's parent to "Aquired" marks the spot as taken.
+		EnemiesPoints[b].transform.parent.gameObject.name="Aquired";
+		EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().text="E";
+		EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().color=Color.clear;
+		EnemyPlacer[n].GetComponent<Image>().sprite=EnemyPlaceEnemy;
+
+		// An interactable player one button means player one placed this enemy; otherwise player
+		// two did.
+		if (playerOnePlacerButton.interactable)
+		{
+			PlayerOneEnemyPlacerAmount--;
+			// The saved "Enemies" count drops only when "playtype" is 0.
+			if(PlayerPrefs.GetInt ("playtype")==0)
+			{
+				PlayerPrefs.SetInt ("Enemies",PlayerPrefs.GetInt ("Enemies")-1);
+			}
+				PlayerOneEnemyPlacerText.text=PlayerOneEnemyPlacerAmount.ToString ();
+		}else 
+		{
+			PlayerTwoEnemyPlacerAmount--;
+			PlayerTwoEnemyPlacerText.text=PlayerTwoEnemyPlacerAmount.ToString();
+		}
+	}
+	public void RequestAd()
+	{
+		interstitial = new InterstitialAd (InterstitialID);
+		AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator)
+			.AddTestDevice("TEST_DEVICE_ID").Build();
+
+		interstitial.LoadAd (request);
+	}
+	public void newmethod()
+	{
+	}
+	public void ShowAd()
+	{
+		if (interstitial.IsLoaded ()) {
+
+			
+			interstitial.Show ();
+			// Each shown ad is used up, so the next one is loaded right away.
+			RequestAd ();
+		}
+	}
+	void multiHandlerTImer23()
+	{
+		temperoryn++;
+		temperory.text = temperoryn.ToString();
+	}
+}

@@ -1,0 +1,63 @@
+// Stand-in for the Unity engine: UnityEngine.Networking web requests, handed in process to the ads server stand-in.
+using System;
+using System.Collections.Generic;
+using System.Text;
+using AdsServerStandIn;
+
+namespace UnityEngine.Networking
+{
+    public class UnityWebRequest
+    {
+        readonly Dictionary<string, string> headers = new Dictionary<string, string>();
+        AsyncOperation operation;
+
+        public string url { get; set; }
+        public string method { get; set; } = "GET";
+        public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
+        public long responseCode { get; private set; }
+
+        /// <summary>A transport failure (the URL could not be sent); HTTP error codes are not errors here, as in Unity 5.</summary>
+        public bool isError { get; private set; }
+
+        public bool isDone => operation != null && operation.isDone;
+
+        public static UnityWebRequest Get(string uri) => new UnityWebRequest { url = uri };
+
+        public void SetRequestHeader(string name, string value) => headers[name] = value;
+
+        /// <summary>Yieldable; the response arrives in the next frame.</summary>
+        public AsyncOperation Send()
+        {
+            operation = new AsyncOperation(Complete);
+            return operation;
+        }
+
+        void Complete()
+        {
+            Response response = WebTransport.Send(method, url, headers);
+            if (response == null)
+            {
+                isError = true;
+                return;
+            }
+            responseCode = response.StatusCode;
+            downloadHandler.data = response.Body;
+        }
+    }
+
+    public class DownloadHandler
+    {
+        public byte[] data { get; internal set; } = new byte[0];
+        public string text => Encoding.UTF8.GetString(data);
+    }
+
+    /// <summary>The in-process "network": absolute http(s) URLs go to the ads server stand-in, anything else fails (null).</summary>
+    internal static class WebTransport
+    {
+        internal static Response Send(string method, string url, IDictionary<string, string> headers)
+        {
+            if (!Uri.TryCreate(url, UriKind.Absolute, out Uri uri) || (uri.Scheme != "http" && uri.Scheme != "https")) return null;
+            return AdsServer.Handle(method, url, headers);
+        }
+    }
+}

@@ -15,7 +15,7 @@ public static class Program
 {
     public static void Main(string[] args)
     {
-        string scene = "start";
+        string scene = "board";
         foreach (string arg in args)
         {
             string[] pair = arg.Split('=', 2);
@@ -24,6 +24,7 @@ public static class Program
             else PlayerPrefs.SetInt(pair[0], int.Parse(pair[1], CultureInfo.InvariantCulture));
         }
         Scenes.RegisterAll();
+        Engine.RegisterScene("board", BoardScene.Build);
         UnityEngine.SceneManagement.SceneManager.LoadScene(scene);
 
         var lines = new BlockingCollection<string>();

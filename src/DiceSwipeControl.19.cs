@@ -304,9 +304,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 		} 
 		else 
 		{
-            // Here the online call is made without the quickgame check, so it runs in every mode,
-            // before the local spawn.
-            onlinePart.EnemyPlacerMultiplayer(EnemyNumber, EnemyIndex);
+            // The online call is made only in quick games, before the local spawn.
+            if (PlayerPrefs.GetInt("quickgame") == 1)
+            {
+                onlinePart.EnemyPlacerMultiplayer(EnemyNumber, EnemyIndex);
+            }
             g =Instantiate (EnimesPrefab [2], EnemiesPoints [EnemyIndex].transform.position, EnemiesPoints [EnemyIndex].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyIndex].transform.parent;
 			g.transform.parent = EnemiesPoints [EnemyIndex].transform.parent.gameObject.transform;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Assets;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.SocialPlatforms.Impl;

@@ -17,6 +17,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
         // Play type 0 is the single-player mode and 1 is the two-player mode. Any other value
         // leaves both placer amounts at their field defaults.
         if (PlayerPrefs.GetInt("playtype") == 0) {
+            playerNumber = 1;
             Stopernew.SetActive(true);
             // In single-player mode, player one's placer count comes from the stored "Enemies"
             // setting, while player two always gets 1.
@@ -98,9 +99,9 @@ public partial class DiceSwipeControl : MonoBehaviour {
         //Shield Points Asssgner
         for (int i = 0; i < totalNumberOfShields; i++) {
             int num = UnityEngine.Random.Range(0, Shields.Length);
-            // The index is drawn again while the picked point's parent already carries the
-            // "ShieldAssign" name. The loop only ends once it finds a point that fails this check.
-            while (Shields[num].transform.parent.gameObject.name == "ShieldAssign") {
+            // The index is drawn again while the picked shield already carries the "ShieldAssign"
+            // name. The loop only ends once it finds a shield that fails this check.
+            while (Shields[num].gameObject.name == "ShieldAssign") {
                 num = UnityEngine.Random.Range(0, Shields.Length);
                 Debug.Log("same same same");
             }
@@ -207,33 +208,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
             teleportPowerupsCount++;
 
             //teleports == 29
-            TeleportParticles[29].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[29].SetActive(true);
+            TeleportParticles[28].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[28].SetActive(true);
             //showing image on items
             EnemyPlacer[29].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[29].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[29].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[29];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[28];
             teleportPowerupsCount++;
 
             //teleports == 49
-            TeleportParticles[49].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[49].SetActive(true);
+            TeleportParticles[48].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[48].SetActive(true);
             //showing image on items
             EnemyPlacer[49].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[49].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[49].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[49];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[48];
             teleportPowerupsCount++;
 
             //teleports == 76
-            TeleportParticles[76].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[76].SetActive(true);
+            TeleportParticles[75].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[75].SetActive(true);
             //showing image on items
             EnemyPlacer[76].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[76].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[76].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[76];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[75];
             teleportPowerupsCount++;
 
 
@@ -365,33 +366,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
             teleportPowerupsCount++;
 
             //teleports == 29
-            TeleportParticles[29].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[29].SetActive(true);
+            TeleportParticles[28].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[28].SetActive(true);
             //showing image on items
             EnemyPlacer[29].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[29].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[29].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[29];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[28];
             teleportPowerupsCount++;
 
             //teleports == 49
-            TeleportParticles[49].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[49].SetActive(true);
+            TeleportParticles[48].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[48].SetActive(true);
             //showing image on items
             EnemyPlacer[49].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[49].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[49].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[49];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[48];
             teleportPowerupsCount++;
 
             //teleports == 76
-            TeleportParticles[76].transform.parent.gameObject.name = "Teleport";
-            TeleportParticles[76].SetActive(true);
+            TeleportParticles[75].transform.parent.gameObject.name = "Teleport";
+            TeleportParticles[75].SetActive(true);
             //showing image on items
             EnemyPlacer[76].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = "T";
             EnemyPlacer[76].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
             EnemyPlacer[76].GetComponent<Image>().sprite = EnemyPlaceTeleport;
-            telportPowerups[teleportPowerupsCount] = TeleportParticles[76];
+            telportPowerups[teleportPowerupsCount] = TeleportParticles[75];
             teleportPowerupsCount++;
 
             //teleports == 15

@@ -19,6 +19,7 @@ public static class Play
         Console.SetOut(output);
         foreach (var (key, value) in prefs) PlayerPrefs.SetInt(key, value);
         Scenes.RegisterAll();
+        Engine.RegisterScene("board", BoardScene.Build);
         SceneManager.LoadScene(scene);
     }
 

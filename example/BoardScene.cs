@@ -270,6 +270,10 @@ public static class BoardScene
         coinText.AddComponent<textblinker>();
         TextObj("TestText", ui.transform, "").gameObject.tag = "test";
 
+        GameObject banner = Obj("Banner", ui.transform);
+        banner.AddComponent<RawImage>();
+        banner.AddComponent<AdsLoader>().gamePkg = "com.example.dicegame";
+
         BuildEnemyPlacer(c, ui.transform);
     }
 

@@ -220,8 +220,8 @@ public static class BoardScene
         c.emojiTextP2 = Rect("P2Chat", chat.transform, 7, 2, false);
         TextObj("P2ChatText", c.emojiTextP2.transform, "");
         c.CustomChatGameObject = Obj("ChatInput", chat.transform, false);
-        TextObj("ChatText", c.CustomChatGameObject.transform, "");   // child 0: the typed text
-        c.CustomChatGameObject.AddComponent<InputField>();
+        Text typed = TextObj("ChatText", c.CustomChatGameObject.transform, "");   // child 0: the typed text
+        c.CustomChatGameObject.AddComponent<InputField>().textComponent = typed;
         c.emojiPanel = Obj("EmojiPanel", chat.transform, false);
 
         // Player 2's layout, the third set of rects the swap reads.

@@ -63,6 +63,11 @@ public static class Program
             case "hold": Input.Hold(words[1]); return true;
             case "release": Input.Release(words[1]); return true;
             case "click": Input.Click(int.Parse(words[1])); return true;
+            case "type":
+                GameObject field = Engine.FindAny(words[1]);
+                if (field == null || words.Length < 3) Console.WriteLine("type OBJECT TEXT: no such input field");
+                else field.GetComponent<InputField>().text = words[2];
+                return true;
             case "show":
                 GameObject shown = Engine.FindAny(words[1]);
                 Console.Write(shown == null ? "no object named " + words[1] + "\n" : Show(shown, ""));

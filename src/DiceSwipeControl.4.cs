@@ -123,7 +123,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                     if (playerNumber == 1)
                     {
                         DiceRoll();
-                        playerTwoAuto.isOn = true;
+                        playerOneAuto.isOn = true;
                     }
                 }
             }

@@ -38,8 +38,17 @@ namespace UnityEngine.UI
         public bool isOn { get; set; }
     }
 
+    /// <summary>Typed text shows in its textComponent.</summary>
     public class InputField : Selectable
     {
-        public string text { get; set; } = "";
+        string value = "";
+
+        public Text textComponent;
+
+        public string text
+        {
+            get => value;
+            set { this.value = value; if (textComponent != null) textComponent.text = value; }
+        }
     }
 }

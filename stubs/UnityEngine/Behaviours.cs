@@ -28,8 +28,6 @@ namespace UnityEngine
             if (clip != null) playingUntil = Math.Max(playingUntil, Time.now + clip.length);
         }
 
-        public void Stop() => playingUntil = double.NegativeInfinity;
-
         internal override void OnCloned() => playingUntil = double.NegativeInfinity;
     }
 
@@ -44,8 +42,6 @@ namespace UnityEngine
         public int GetInteger(string name) => parameters.TryGetValue(name, out object v) && v is int i ? i : 0;
         public void SetFloat(string name, float value) => parameters[name] = value;
         public float GetFloat(string name) => parameters.TryGetValue(name, out object v) && v is float f ? f : 0f;
-        public void SetBool(string name, bool value) => parameters[name] = value;
-        public bool GetBool(string name) => parameters.TryGetValue(name, out object v) && v is bool b && b;
 
         /// <summary>A trigger is a bool that is set (no state machine consumes it here).</summary>
         public void SetTrigger(string name) => parameters[name] = true;

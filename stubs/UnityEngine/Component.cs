@@ -36,6 +36,5 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.AddInvoke(this, methodName, time, repeatRate, true);
         public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
         public void CancelInvoke() => Engine.CancelInvokes(this, null);
-        public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
     }
 }

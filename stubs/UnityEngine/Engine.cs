@@ -21,7 +21,6 @@ namespace UnityEngine
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static string pendingScene;
         static bool building;
-        internal static string activeScene = "";
 
         // ---- Host API ----
 
@@ -94,7 +93,6 @@ namespace UnityEngine
             coroutines.Clear();
             pendingScene = null;
             building = false;
-            activeScene = "";
             PlayerPrefs.DeleteAll();
             Input.Clear();
             Physics.ClearTriggers();
@@ -239,9 +237,6 @@ namespace UnityEngine
         internal static void CancelInvokes(MonoBehaviour mb, string method)
             => invokes.RemoveAll(i => ReferenceEquals(i.target, mb) && (method == null || i.method == method));
 
-        internal static bool IsInvoking(MonoBehaviour mb, string method)
-            => invokes.Exists(i => ReferenceEquals(i.target, mb) && i.method == method);
-
         static void RunInvokes()
         {
             foreach (Invocation inv in invokes.ToArray())
@@ -348,7 +343,6 @@ namespace UnityEngine
             coroutines.Clear();
             Physics.ClearTriggers();
             Time.sinceLevelLoad = 0;
-            activeScene = name;
             building = true;
             try { build(); }
             finally { building = false; }

@@ -19,7 +19,6 @@ namespace UnityEngine
         public static bool GetKey(string name) => held.Contains(Key(name));
         public static bool GetKeyDown(string name) => down.Contains(Key(name));
         public static bool GetKeyUp(string name) => up.Contains(Key(name));
-        public static bool GetMouseButton(int button) => held.Contains(Mouse(button));
         public static bool GetMouseButtonDown(int button) => down.Contains(Mouse(button));
 
         /// <summary>"Vertical": +1 while "up" is held, -1 while "down" is; "Horizontal": "right" / "left". No smoothing.</summary>

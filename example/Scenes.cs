@@ -52,6 +52,7 @@ public static class Scenes
         {
             var foot = new GameObject("Foot" + i);
             foot.transform.SetParent(goblin.transform);
+            foot.transform.localPosition = Vector3.zero;
             foot.AddComponent<AudioSource>().volume = 0.8f;
         }
         var steps = goblin.AddComponent<AdvFootstepSystem>();

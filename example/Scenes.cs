@@ -28,7 +28,7 @@ public static class Scenes
         Texture2D stone = Named(new Texture2D(1, 1), "Stone"), wood = Named(new Texture2D(1, 1), "Wood");
 
         var terrain = new GameObject("Terrain");
-        var data = new TerrainData { size = new Vector3(20, 1, 20), alphamapWidth = 2, alphamapHeight = 2 };
+        var data = new TerrainData { size = new Vector3(20, 1, 20) };
         data.splatPrototypes = new[] { new SplatPrototype { texture = grass }, new SplatPrototype { texture = sand } };
         var maps = new float[2, 2, 2];
         for (int z = 0; z < 2; z++)

@@ -9,40 +9,17 @@ namespace UnityEngine.Networking
     public class UnityWebRequest
     {
         readonly Dictionary<string, string> headers = new Dictionary<string, string>();
-        AsyncOperation operation;
 
-        public string url { get; set; }
-        public string method { get; set; } = "GET";
-        public DownloadHandler downloadHandler { get; set; } = new DownloadHandler();
-        public long responseCode { get; private set; }
+        string url;
 
-        /// <summary>A transport failure (the URL could not be sent); HTTP error codes are not errors here, as in Unity 5.</summary>
-        public bool isError { get; private set; }
-
-        public bool isDone => operation != null && operation.isDone;
+        public DownloadHandler downloadHandler { get; } = new DownloadHandler();
 
         public static UnityWebRequest Get(string uri) => new UnityWebRequest { url = uri };
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
 
         /// <summary>Yieldable; the response arrives in the next frame.</summary>
-        public AsyncOperation Send()
-        {
-            operation = new AsyncOperation(Complete);
-            return operation;
-        }
-
-        void Complete()
-        {
-            Response response = WebTransport.Send(method, url, headers);
-            if (response == null)
-            {
-                isError = true;
-                return;
-            }
-            responseCode = response.StatusCode;
-            downloadHandler.data = response.Body;
-        }
+        public AsyncOperation Send() => new AsyncOperation(() => downloadHandler.data = WebTransport.Send("GET", url, headers)?.Body ?? new byte[0]);
     }
 
     public class DownloadHandler

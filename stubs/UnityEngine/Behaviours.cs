@@ -69,9 +69,9 @@ namespace UnityEngine
         public Vector3 size { get; set; }
         public SplatPrototype[] splatPrototypes { get; set; } = new SplatPrototype[0];
 
-        public int alphamapWidth { get => maps.GetLength(1); set => Resize(alphamapHeight, value, alphamapLayers); }
-        public int alphamapHeight { get => maps.GetLength(0); set => Resize(value, alphamapWidth, alphamapLayers); }
-        public int alphamapLayers { get => maps.GetLength(2); set => Resize(alphamapHeight, alphamapWidth, value); }
+        public int alphamapWidth => maps.GetLength(1);
+        public int alphamapHeight => maps.GetLength(0);
+        int alphamapLayers => maps.GetLength(2);
 
         void Resize(int height, int width, int layers)
         {

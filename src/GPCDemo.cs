@@ -47,7 +47,7 @@ public class GPCDemo : MonoBehaviour
         if (match == null)
             return;
         while (match.TryReceive(out string message))
-            Receive(message.Split(' '), message.IndexOf(' ') < 0 ? "" : message.Substring(message.IndexOf(' ') + 1));
+            Receive(message);
         if (ismatchStart && match.OtherLeft)
         {
             ismatchStart = false;
@@ -55,8 +55,9 @@ public class GPCDemo : MonoBehaviour
         }
     }
 
-    void Receive(string[] words, string rest)
+    void Receive(string message)
     {
+        string[] words = message.Split(' ');
         switch (words[0])
         {
             case "waiting": gameControll.whistleStart(); break;
@@ -71,7 +72,7 @@ public class GPCDemo : MonoBehaviour
             case "fastrequest": gameControll.fastforwardReceive(); break;
             case "fastaccept": gameControll.multifastforwordonReceive(); break;
             case "fastcancel": gameControll.fastforwardcancelReceive(); break;
-            case "chat": gameControll.CustomChatRecevied(rest); break;
+            case "chat": gameControll.CustomChatRecevied(message.Substring("chat ".Length)); break;
             case "emoji":
                 int id = int.Parse(words[1]);
                 if (id < 6)

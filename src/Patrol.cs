@@ -57,10 +57,22 @@ public class Patrol : MonoBehaviour
         }
     }
 
+    /// <summary>The controller's playerOneCurrentValue or playerTwoCurrentValue, whichever is this token's.</summary>
+    int Value
+    {
+        get { return controller.playerOneMoverScript == this ? controller.playerOneCurrentValue : controller.playerTwoCurrentValue; }
+        set
+        {
+            if (controller.playerOneMoverScript == this)
+                controller.playerOneCurrentValue = value;
+            else
+                controller.playerTwoCurrentValue = value;
+        }
+    }
+
     void Land()
     {
-        bool playerOne = controller.playerOneMoverScript == this;
-        int value = playerOne ? controller.playerOneCurrentValue : controller.playerTwoCurrentValue;
+        int value = Value;
         int steps = 0;
         if (gonnadie)
         {
@@ -81,11 +93,7 @@ public class Patrol : MonoBehaviour
         gonnaTeleport = false;
         canPunch = false;
 
-        value = Mathf.Clamp(value + steps, 0, controller.PointsofLudo.Length);
-        if (playerOne)
-            controller.playerOneCurrentValue = value;
-        else
-            controller.playerTwoCurrentValue = value;
+        Value = Mathf.Clamp(value + steps, 0, controller.PointsofLudo.Length);
         adjustingplayerposition();
         anim.SetFloat("speed", 0);
         controller.FinalStepOfMove();
@@ -109,8 +117,7 @@ public class Patrol : MonoBehaviour
     /// <summary>Puts the token on its own square, or on its start before the first square.</summary>
     public void adjustingplayerposition()
     {
-        int value = controller.playerOneMoverScript == this ? controller.playerOneCurrentValue : controller.playerTwoCurrentValue;
-        transform.position = value == 0 ? startPosition : controller.PointsofLudo[value - 1].transform.position;
+        transform.position = Value == 0 ? startPosition : controller.PointsofLudo[Value - 1].transform.position;
     }
 
     /// <summary>Raises one of the collected shields; the next trap uses it up.</summary>

@@ -42,18 +42,18 @@ public static class BoardScene
     }
 
     /// <summary>
-    /// 100 squares in a 10x10 snake, 2 units apart, under Forest (0-32), Desert (33-65) and Snow (66-99). Children by
+    /// 99 squares in a 10x10 snake, 2 units apart, under Forest (0-32), Desert (33-65) and Snow (66-98). Children by
     /// index: 0-4 Slot0..Slot4, 5 TeleportEffect, 6 TrapHit (child 0 TrapHitEffect); then the EnemyPoint (squares 1-98),
     /// the TeleportParticle (squares 0-98) and, on every 6th square from 4, a Shield. Traps placed later come after these.
     /// </summary>
     static void BuildBoard(DiceSwipeControl c)
     {
         Transform[] lands = { Obj("Forest", null).transform, Obj("Desert", null).transform, Obj("Snow", null).transform };
-        c.PointsofLudo = new GameObject[100];
+        c.PointsofLudo = new GameObject[99];
         c.EnemiesPoints = new GameObject[98];       // EnemiesPoints[j] stands on square j + 1 (placer button j + 2)
         c.TeleportParticles = new GameObject[99];   // TeleportParticles[t] stands on square t (placer button t + 1)
         var shields = new System.Collections.Generic.List<GameObject>();
-        for (int i = 0; i < 100; i++)
+        for (int i = 0; i < 99; i++)
         {
             int row = i / 10, col = row % 2 == 0 ? i % 10 : 9 - i % 10;
             GameObject square = Obj("Square" + i, lands[i < 33 ? 0 : i < 66 ? 1 : 2]);
@@ -64,13 +64,12 @@ public static class BoardScene
                 Obj("Slot" + s, t).transform.localPosition = new Vector3((s % 2) * 0.6f - 0.3f, 0f, (s / 2) * 0.3f - 0.3f);
             Obj("TeleportEffect", t, false);
             Obj("TrapHitEffect", Obj("TrapHit", t).transform, false);
-            if (i >= 1 && i <= 98)
+            if (i >= 1)
             {
                 c.EnemiesPoints[i - 1] = Obj("EnemyPoint", t);   // at a corner, so the trap turns toward the square
                 c.EnemiesPoints[i - 1].transform.localPosition = new Vector3(0.7f, 0f, 0.7f);
             }
-            if (i <= 98)
-                c.TeleportParticles[i] = Obj("TeleportParticle", t, false);
+            c.TeleportParticles[i] = Obj("TeleportParticle", t, false);
             // Squares 2, 3, 14, 28, 48 and 75 hold the fixed layouts' teleports, so no shield goes there.
             if (i >= 4 && (i - 4) % 6 == 0 && i != 28)
             {

@@ -121,8 +121,15 @@ public class BoardGameTests
     public void ARollPastTheLastSquareWins()
     {
         var c = Board(("playtype", 1), ("boardtype", 3));
-        c.playerOneCurrentValue = 97;
-        Roll(c, 4);
+        c.playerOneCurrentValue = 95;
+        c.playerOneMoverScript.adjustingplayerposition();
+        string landing = Roll(c, 4);   // exactly on the last square: no win, the turn passes
+        Assert.DoesNotContain("Exception", landing);
+        Assert.Equal(99, c.playerOneCurrentValue);
+        Assert.False(c.WinMenu.activeSelf);
+        Assert.Equal(2, c.PlayerTurnUI);
+        Roll(c, 1);
+        Roll(c, 1);
         Assert.True(c.WinMenu.activeSelf && c.UIwin.enabled);
         Assert.Contains("PLAYER ONE", c.WinStatus.text);
     }

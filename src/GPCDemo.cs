@@ -11,10 +11,14 @@ public class GPCDemo : MonoBehaviour
     public DiceSwipeControl gameControll;
     MatchConnection match;
 
-    /// <summary>The waiting side is player 1 and the joining side player 2; the port is the "matchport" setting.</summary>
+    /// <summary>
+    /// The waiting side is player 1 and the joining side player 2; the port is the "matchport" setting. Both sides seed
+    /// Random with the match's seed, so the board that Start draws next is the same on both.
+    /// </summary>
     public void multiplayerfirstAssigner()
     {
         match = MatchConnection.Join(PlayerPrefs.GetInt("matchport", 7777));
+        Random.InitState(match.Seed);
         gameControll.playerNumber = match.IsWaitingSide ? 1 : 2;
         gameControll.multiPlayerHandlerStart();
     }

@@ -66,6 +66,27 @@ public class QuickGameTests
         Assert.Equal(new Vector3(60f, 360f, 0f), c.P2Dice.position);
     }
 
+    /// <summary>The trap kinds on the fixed squares and the active shields.</summary>
+    static string Layout(DiceSwipeControl c) =>
+        string.Join(",", Array.ConvertAll(c.PointsofLudo, s => string.Join("+", Array.ConvertAll(s.GetComponentsInChildren<enemyRotaterScript>(), e => e.name))))
+        + string.Join("", Array.ConvertAll(c.Shields, s => s.activeSelf ? "S" : "-"));
+
+    [Fact]
+    public void TheJoiningSideDrawsTheWaitingSidesBoard()
+    {
+        var prefs = new[] { ("quickgame", 1), ("playtype", 1), ("boardtype", 1), ("matchport", ++port) };
+        Play.Load("board", prefs);   // waits on the port, and keeps waiting after the next load
+        UnityEngine.Random.InitState(1);   // each device starts from its own random state
+        Engine.Step();
+        string waiting = Layout(Play.Get<DiceSwipeControl>("CONTROLLER"));
+        Play.Load("board", prefs);   // joins it
+        UnityEngine.Random.InitState(2);
+        Engine.Step();
+        c = Play.Get<DiceSwipeControl>("CONTROLLER");
+        Assert.Equal(2, c.playerNumber);
+        Assert.Equal(waiting, Layout(c));
+    }
+
     [Fact]
     public void TurnsPassOnlyWhenBothHaveArrived()
     {

@@ -1,6 +1,7 @@
 // Stand-in for the online match service: pairs two copies of the game on this machine over a loopback TCP port. The first
 // copy waits on the port, the second connects to it; each side sends short one-line messages to the other and learns when
-// the other has left. No sign-in and no matchmaking beyond that pair.
+// the other has left. The waiting side also picks a seed and sends it as the first line, so both copies can draw the
+// same random board. No sign-in and no matchmaking beyond that pair.
 using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
@@ -16,12 +17,16 @@ namespace MatchService
         readonly object sending = new object();
         TcpListener listener;
         TcpClient client;
+        StreamReader reader;
         StreamWriter writer;
 
         /// <summary>True on the side that waited for the other.</summary>
         public bool IsWaitingSide { get; private set; }
         public bool Connected { get; private set; }
         public bool OtherLeft { get; private set; }
+
+        /// <summary>Picked by the waiting side when it starts waiting; the joining side has it when Join returns.</summary>
+        public int Seed { get; private set; }
 
         /// <summary>Connects to a copy waiting on the port, or, when none is, waits on it for the other.</summary>
         public static MatchConnection Join(int port)
@@ -37,6 +42,7 @@ namespace MatchService
             {
                 client.Dispose();
                 match.IsWaitingSide = true;
+                match.Seed = new System.Random().Next();
                 match.listener = new TcpListener(IPAddress.Loopback, port);
                 match.listener.Start();
                 new Thread(match.Wait) { IsBackground = true }.Start();
@@ -60,9 +66,14 @@ namespace MatchService
         {
             client = other;
             client.NoDelay = true;
+            reader = new StreamReader(client.GetStream());
             lock (sending)
             {
                 writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\n" };
+                if (IsWaitingSide)
+                    writer.WriteLine(Seed);
+                else
+                    Seed = int.Parse(reader.ReadLine());
                 while (outbox.TryDequeue(out string message))
                     writer.WriteLine(message);
                 Connected = true;
@@ -74,7 +85,6 @@ namespace MatchService
         {
             try
             {
-                var reader = new StreamReader(client.GetStream());
                 string line;
                 while ((line = reader.ReadLine()) != null)
                     inbox.Enqueue(line);

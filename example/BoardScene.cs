@@ -273,6 +273,15 @@ public static class BoardScene
         banner.AddComponent<RawImage>();
         banner.AddComponent<AdsLoader>().gamePkg = "com.example.dicegame";
 
+        // The taps, wired as the engine's scene would: the dice, shield and placer buttons and the fast-forward toggle.
+        c.playerOneDice.GetComponent<Button>().onClick.AddListener(c.toggelhelperp1);
+        c.playerTwoDice.GetComponent<Button>().onClick.AddListener(c.toggelhelperp2);
+        c.playerOneShieldButton.onClick.AddListener(() => c.playerOneMoverScript.useShield());   // the token in play
+        c.playerTwoShieldButton.onClick.AddListener(() => c.playerTwoMoverScript.useShield());
+        c.playerOnePlacerButton.onClick.AddListener(c.PlaceEnemyopner);
+        c.playerTwoPlacerButton.onClick.AddListener(c.PlaceEnemyopner);
+        c.toggelfastforword.onValueChanged.AddListener(on => c.fastforwardController());
+
         BuildEnemyPlacer(c, ui.transform);
     }
 

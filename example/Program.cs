@@ -56,6 +56,12 @@ public static class Program
         string[] words = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return true;
         if (words[0] == "quit") return false;
+        if (words[0] == "prefs")
+        {
+            foreach (string key in PlayerPrefs.Keys.OrderBy(k => k, StringComparer.Ordinal))
+                Console.WriteLine(key + "=" + PlayerPrefs.GetInt(key));
+            return true;
+        }
         if (words.Length < 2) { Console.WriteLine("unknown command: " + line); return true; }
         switch (words[0])
         {
@@ -63,6 +69,15 @@ public static class Program
             case "hold": Input.Hold(words[1]); return true;
             case "release": Input.Release(words[1]); return true;
             case "click": Input.Click(int.Parse(words[1])); return true;
+            case "tap":
+                GameObject tapped = Engine.FindAny(words[1]);
+                if (tapped == null) { Console.WriteLine("no object named " + words[1]); return true; }
+                Button button = tapped.GetComponent<Button>();
+                Toggle toggle = tapped.GetComponent<Toggle>();
+                if (button != null && button.interactable && tapped.activeInHierarchy) button.onClick.Invoke();
+                else if (toggle != null && toggle.interactable) toggle.isOn = !toggle.isOn;
+                else Console.WriteLine(words[1] + " can't be tapped now");
+                return true;
             case "type":
                 GameObject field = Engine.FindAny(words[1]);
                 if (field == null || words.Length < 3) Console.WriteLine("type OBJECT TEXT: no such input field");

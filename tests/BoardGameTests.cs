@@ -107,7 +107,7 @@ public class BoardGameTests
         Assert.True(c.playerOneShieldButton.interactable);
 
         c.PlacingEnemies8();   // player one's turn: a lion on label 8
-        c.playerOneMoverScript.useShield();
+        Program.Execute("tap P1ShieldButton");
         Assert.Equal(0, c.playerOneMoverScript.numberofShield);
         Roll(c, 2);
         Assert.Equal(8, c.playerOneCurrentValue);
@@ -152,22 +152,35 @@ public class BoardGameTests
         c.toggelhelperp1();
         Assert.Equal(before, c.playerOneCurrentValue);
         Assert.True(Play.Output.Split("dice value is").Length > 3);
+    }
 
-        c = Board(("playtype", 1), ("boardtype", 3));
-        c.toggelhelperp1();
+    [Fact]
+    public void TapsGoThroughTheButtonsAndToggles()
+    {
+        var c = Board(("playtype", 1), ("boardtype", 3));
+        Program.Execute("tap P2DiceButton");   // player one's turn
+        Assert.Contains("P2DiceButton can't be tapped now", Play.Output);
+        Assert.DoesNotContain("dice value is", Play.Run(6f));
+        Assert.Equal(1, c.PlayerTurnUI);
+
+        Program.Execute("tap P1DiceButton");
+        Program.Execute("tap P1Auto");   // still player one's turn while the token walks
         Play.Run(6f);
         Assert.Equal(2, c.PlayerTurnUI);
-        c.playerTwoAuto.isOn = true;
-        c.toggelhelperp2();
+        int before = c.playerOneCurrentValue;
+        Program.Execute("tap P2DiceButton");
         Play.Run(6f);
+        Assert.Equal(1, c.PlayerTurnUI);
+        Play.Run(6f);   // player one's turn plays itself
         Assert.Equal(2, c.PlayerTurnUI);
+        Assert.True(c.playerOneCurrentValue > before);
     }
 
     [Fact]
     public void EnemyPlacerPlacesAndRefuses()
     {
         var c = Board(("playtype", 0), ("boardtype", 3), ("Enemies", 6));
-        c.PlaceEnemyopner();
+        Program.Execute("tap P1PlacerButton");
         Assert.True(c.PlaceEnemyOPnerGameObject.activeSelf);
         c.PlacingEnemies40();
         Assert.Equal("E", Label(c, 40));

@@ -91,7 +91,7 @@ public class QuickGameTests
     public void TurnsPassOnlyWhenBothHaveArrived()
     {
         Start(true);
-        c.toggelhelperp1();
+        Program.Execute("tap P1DiceButton");
         Until(() => heard.Exists(l => l.StartsWith("dice ")));
         int dice = int.Parse(heard.Find(l => l.StartsWith("dice ")).Substring(5));
         Until(() => Heard("reach"));
@@ -139,20 +139,28 @@ public class QuickGameTests
     public void FastForwardRequestAcceptCancel()
     {
         Start(true);
-        c.toggelfastforword.isOn = true;
-        c.fastforwardController();
+        Program.Execute("tap FastForwardToggle");
         Until(() => Heard("fastrequest"));
         Assert.False(c.fastforwordContainer.activeSelf);
         other.Send("fastaccept");
         Until(() => c.fastforwordContainer.activeSelf);
         Assert.Equal("Fast Request Accepted", c.fastForwordStatus.GetComponentInChildren<Text>().text);
-        c.toggelhelperp1();
+        Program.Execute("tap P1DiceButton");
         Until(() => Time.timeScale == 3f);
 
         other.Send("fastcancel");
         Until(() => !c.toggelfastforword.isOn);
         Assert.Equal("Fast cancel by User", c.fastForwordStatus.GetComponentInChildren<Text>().text);
 
+        other.Send("fastrequest");
+        Until(() => c.RequestReceive.activeSelf);
+        Program.Execute("CONTROLLER AcceptFastFowardRequest");
+        Until(() => Heard("fastaccept"));
+        Assert.True(c.toggelfastforword.isOn);
+        Program.Execute("tap FastForwardToggle");
+        Until(() => Heard("fastcancel"));
+
+        heard.Clear();
         other.Send("fastrequest");
         Until(() => c.RequestReceive.activeSelf);
         c.donotShowRequest();
@@ -196,7 +204,8 @@ public class QuickGameTests
         Start(true, ("bet", 30), ("Coins", 100));
         other.Leave();
         Until(() => c.WinMenu.activeSelf);
-        Assert.Equal(160, PlayerPrefs.GetInt("Coins"));
+        Program.Execute("prefs");
+        Assert.Contains("Coins=160\n", Play.Output);
         Assert.Equal(0f, Time.timeScale);
 
         Start(true);

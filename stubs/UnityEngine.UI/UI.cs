@@ -1,4 +1,7 @@
-// Stand-in for the Unity engine: UnityEngine.UI components, which only keep their values for the host to show.
+// Stand-in for the Unity engine: UnityEngine.UI components, which keep their values for the host to show; a button's click
+// and a toggle's change call what the scene wired to them.
+using UnityEngine.Events;
+
 namespace UnityEngine.UI
 {
     public class Graphic : MonoBehaviour
@@ -31,11 +34,23 @@ namespace UnityEngine.UI
         public bool interactable { get; set; } = true;
     }
 
-    public class Button : Selectable { }
+    public class Button : Selectable
+    {
+        public UnityEvent onClick { get; } = new UnityEvent();
+    }
 
     public class Toggle : Selectable
     {
-        public bool isOn { get; set; }
+        bool on;
+
+        public UnityEvent<bool> onValueChanged { get; } = new UnityEvent<bool>();
+
+        /// <summary>A change, from code or from a tap, calls onValueChanged.</summary>
+        public bool isOn
+        {
+            get => on;
+            set { if (on == value) return; on = value; onValueChanged.Invoke(value); }
+        }
     }
 
     /// <summary>Typed text shows in its textComponent.</summary>

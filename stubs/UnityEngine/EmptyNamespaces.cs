@@ -3,4 +3,3 @@
 namespace UnityEngine.Purchasing { internal static class NamespaceMarker { } }
 namespace UnityEngine.SocialPlatforms { internal static class NamespaceMarker { } }
 namespace UnityEngine.SocialPlatforms.Impl { internal static class NamespaceMarker { } }
-namespace UnityEngine.Events { internal static class NamespaceMarker { } }

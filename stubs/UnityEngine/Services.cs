@@ -30,6 +30,9 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) => ints.TryGetValue(key, out int v) ? v : defaultValue;
         public static void SetInt(string key, int value) => ints[key] = value;
         public static void DeleteAll() => ints.Clear();
+
+        /// <summary>The names stored so far, for the host to read them back.</summary>
+        public static IEnumerable<string> Keys => ints.Keys;
     }
 
     public static class Debug

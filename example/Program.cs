@@ -70,8 +70,8 @@ public static class Program
             case "release": Input.Release(words[1]); return true;
             case "click": Input.Click(int.Parse(words[1])); return true;
             case "tap":
-                GameObject tapped = Engine.FindAny(words[1]);
-                if (tapped == null) { Console.WriteLine("no object named " + words[1]); return true; }
+                GameObject tapped = Named(words[1]);
+                if (tapped == null) return true;
                 Button button = tapped.GetComponent<Button>();
                 Toggle toggle = tapped.GetComponent<Toggle>();
                 if (button != null && button.interactable && tapped.activeInHierarchy) button.onClick.Invoke();
@@ -84,15 +84,23 @@ public static class Program
                 else field.GetComponent<InputField>().text = words[2];
                 return true;
             case "show":
-                GameObject shown = Engine.FindAny(words[1]);
-                Console.Write(shown == null ? "no object named " + words[1] + "\n" : Show(shown, ""));
+                GameObject shown = Named(words[1]);
+                if (shown != null) Console.Write(Show(shown, ""));
                 return true;
         }
-        GameObject target = Engine.FindAny(words[0]);
-        if (target == null) { Console.WriteLine("no object named " + words[0]); return true; }
+        GameObject target = Named(words[0]);
+        if (target == null) return true;
         if (words.Length == 2) target.SendMessage(words[1]);
         else target.SendMessage(words[1], Argument(words[2]));
         return true;
+    }
+
+    /// <summary>The named object, or null after saying that there is none.</summary>
+    static GameObject Named(string name)
+    {
+        GameObject go = Engine.FindAny(name);
+        if (go == null) Console.WriteLine("no object named " + name);
+        return go;
     }
 
     static object Argument(string text)

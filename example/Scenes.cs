@@ -59,12 +59,12 @@ public static class Scenes
         steps.defaultMoveClips = new[] { new AudioClip("default_step") };
         steps.defaultJumpClip = new AudioClip("default_jump");
         steps.defaultLandClip = new AudioClip("default_land");
-        // A speed in (5, 10] picks band 0 and one in (10, 20] band 1; slower ones fall to the last band.
+        // A speed up to 10 picks the Walk band, up to 20 the Run band, and a faster one the Sprint band.
         steps.mapStrideToTextureGroups = new[]
         {
-            Band("Walk", 1.5f, 5, grass, sand, stone),
-            Band("Run", 2.5f, 10, grass, sand, stone),
-            Band("Sprint", 3f, 20, grass, sand, stone),
+            Band("Walk", 1.5f, 10, grass, sand, stone),
+            Band("Run", 2.5f, 20, grass, sand, stone),
+            Band("Sprint", 3f, 30, grass, sand, stone),
         };
     }
 

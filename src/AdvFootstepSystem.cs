@@ -148,15 +148,14 @@ public class AdvFootstepSystem : MonoBehaviour {
        float dist = (transform.position - footSoundController.lastPos).magnitude;
        if (mapStrideToTextureGroups.Length > 0)
        {
-           // Entry i-1 is chosen when curVelocity lies in (max[i-1], max[i]]; with maxes 2, 5, 9 a
-           // speed of 3 picks entry 0. With no match the loop ends at Length and the last entry is
-           // used.
-           for (i = 1; i < mapStrideToTextureGroups.Length; i++)
+           // The first entry whose max is at least curVelocity is chosen; with maxes 2, 5, 9 a
+           // speed of 3 picks entry 1. A speed above every max uses the last entry.
+           for (i = 0; i < mapStrideToTextureGroups.Length - 1; i++)
            {
-               if ((mapStrideToTextureGroups[i - 1].maxStrideSpeed < curVelocity) && (curVelocity <= mapStrideToTextureGroups[i].maxStrideSpeed))
+               if (curVelocity <= mapStrideToTextureGroups[i].maxStrideSpeed)
                    break;
            }
-           foundStride = i - 1;
+           foundStride = i;
        }
 
        if (curVelocity > minVelocity)

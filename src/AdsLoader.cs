@@ -46,7 +46,7 @@ public class AdsLoader : MonoBehaviour
     {
         string authorization = authenticate("API_USERNAME", "API_PASSWORD");
         string url = "https://ads-api.example/api/GameAds/getGameAds.php";
-        UnityWebRequest www = UnityWebRequest.Get(url);
+        using UnityWebRequest www = UnityWebRequest.Get(url);
         www.SetRequestHeader("AUTHORIZATION", authorization);
 
         yield return www.Send();
@@ -56,10 +56,13 @@ public class AdsLoader : MonoBehaviour
         // JsonUtility cannot parse a top-level array.
         result = result.Replace("[", string.Empty);
         result = result.Replace("]", string.Empty);
+        // Offline, an error answer or an empty list: the banner stays hidden.
+        if (www.isNetworkError || www.isHttpError || string.IsNullOrEmpty(result))
+            yield break;
 
         GameInfo gameInfo = JsonUtility.FromJson<GameInfo>(result);
 
-        WWW imageUrl = new WWW(gameInfo.image);
+        using WWW imageUrl = new WWW(gameInfo.image);
         pkg = gameInfo.pkg;
         yield return imageUrl;
 

@@ -26,8 +26,11 @@ public class BannerTests
             Assert.True(banner.enabled);
             Assert.Equal("banner.png", banner.texture.name);
             Assert.False(Banner("com.example.dicegame").enabled);
+            AdsServer.Down = true;
+            Assert.False(Banner("com.example.othergame").enabled);
+            Assert.DoesNotContain("Exception", Play.Output);
         }
-        finally { AdsServer.AdvertisedPkg = "com.example.othergame"; }
+        finally { AdsServer.AdvertisedPkg = "com.example.othergame"; AdsServer.Down = false; }
     }
 
     [Fact]

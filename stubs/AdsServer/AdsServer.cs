@@ -22,11 +22,15 @@ namespace AdsServerStandIn
         /// <summary>The package the ads API advertises.</summary>
         public static string AdvertisedPkg = "com.example.othergame";
 
+        /// <summary>While set, the server answers every request with 503 and no body.</summary>
+        public static bool Down;
+
         // A blank placeholder image: the PNG signature alone.
         static readonly byte[] PngSignature = { 137, 80, 78, 71, 13, 10, 26, 10 };
 
         public static Response Handle(string method, string url, IDictionary<string, string> headers)
         {
+            if (Down) return new Response(503, new byte[0]);
             if (url != AdsUrl && url != ImageUrl) return new Response(404, new byte[0]);
             if (method != "GET") return new Response(405, new byte[0]);
             if (url == ImageUrl) return new Response(200, (byte[])PngSignature.Clone());

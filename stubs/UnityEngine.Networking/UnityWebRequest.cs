@@ -6,7 +6,7 @@ using AdsServerStandIn;
 
 namespace UnityEngine.Networking
 {
-    public class UnityWebRequest
+    public class UnityWebRequest : IDisposable
     {
         readonly Dictionary<string, string> headers = new Dictionary<string, string>();
 
@@ -14,12 +14,27 @@ namespace UnityEngine.Networking
 
         public DownloadHandler downloadHandler { get; } = new DownloadHandler();
 
+        /// <summary>No answer came (the transport failed).</summary>
+        public bool isNetworkError { get; private set; }
+
+        /// <summary>The answer's status is 400 or above.</summary>
+        public bool isHttpError { get; private set; }
+
         public static UnityWebRequest Get(string uri) => new UnityWebRequest { url = uri };
 
         public void SetRequestHeader(string name, string value) => headers[name] = value;
 
         /// <summary>Yieldable; the response arrives in the next frame.</summary>
-        public AsyncOperation Send() => new AsyncOperation(() => downloadHandler.data = WebTransport.Send("GET", url, headers)?.Body ?? new byte[0]);
+        public AsyncOperation Send() => new AsyncOperation(() =>
+        {
+            Response response = WebTransport.Send("GET", url, headers);
+            isNetworkError = response == null;
+            isHttpError = response != null && response.StatusCode >= 400;
+            downloadHandler.data = response?.Body ?? new byte[0];
+        });
+
+        /// <summary>Nothing native is held here.</summary>
+        public void Dispose() { }
     }
 
     public class DownloadHandler

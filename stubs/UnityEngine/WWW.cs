@@ -1,10 +1,11 @@
 // Stand-in for the Unity engine: the old WWW download class, served in process by the ads server stand-in.
+using System;
 using System.Collections.Generic;
 using UnityEngine.Networking;
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         readonly AsyncOperation operation;
         readonly string url;
@@ -29,5 +30,8 @@ namespace UnityEngine
                 return tex;
             }
         }
+
+        /// <summary>Nothing native is held here.</summary>
+        public void Dispose() { }
     }
 }

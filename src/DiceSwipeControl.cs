@@ -244,7 +244,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// <summary>
 	/// Requests are ignored once the local player has chosen not to see them (donotShowRequest).
 	/// The flag is flipped here so both sides hold the same fast-forward state while the prompt is
-	/// open.
+	/// open; declining the request flips it back.
 	/// </summary>
 	public void fastforwardReceive(){
 		if(canShowRequest){
@@ -294,6 +294,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// here) and hides the local fast-forward control.
 	/// </summary>
 	public void donotShowRequest(){
+		fastforward=!fastforward;
 		multifastforwordon=false;
 		canShowRequest=false;
 		onlinePart.FastForwordCancel();
@@ -302,6 +303,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 	}
 	
 	public void cancelReceive(){
+		fastforward=!fastforward;
 		multifastforwordon=false;
 		onlinePart.FastForwordCancel();
 		RequestReceive.SetActive(false);
@@ -442,7 +444,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 			onlinePart.numberofEnemyPlacerSent(PlayerTwoEnemyPlacerAmount);
 			
 			PlayerOneMultiplayerStoper.SetActive(true);
-			PlayerOneMultiplayerStoper.SetActive(true);
+			PlayerTwoMultiplayerStoper.SetActive(true);
 			
 			// The temp variables are references, not copies. The order is what keeps values
 			// intact: each P1 rect must read from P2 before P2 is overwritten with the P3 layout.

@@ -160,11 +160,23 @@ public class QuickGameTests
         Program.Execute("tap FastForwardToggle");
         Until(() => Heard("fastcancel"));
 
+        // Declined: a later tap on this side asks for fast-forward, it does not cancel.
+        heard.Clear();
+        other.Send("fastrequest");
+        Until(() => c.RequestReceive.activeSelf);
+        Program.Execute("CONTROLLER cancelReceive");
+        Until(() => Heard("fastcancel"));
+        Program.Execute("tap FastForwardToggle");
+        Until(() => Heard("fastrequest"));
+        other.Send("fastcancel");
+        Until(() => !c.toggelfastforword.isOn);
+
         heard.Clear();
         other.Send("fastrequest");
         Until(() => c.RequestReceive.activeSelf);
         c.donotShowRequest();
         Until(() => Heard("fastcancel"));
+        Assert.False(c.fastforward);
         other.Send("fastrequest");
         other.Send("chat after the request");
         Until(() => c.emojiTextP2.activeSelf);

@@ -363,10 +363,9 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             move = move + 1;
             movetext.GetComponent<Text>().text = "Total Moves: " + move;
-            // This branch writes the score into a label that reads Total Moves.
             if (score > 50){
                 score = score -200;
-                Scoretext.GetComponent<Text>().text = "Total Moves: " + score;
+                Scoretext.GetComponent<Text>().text = "Score: " + score;
             }
 
             Debug.Log(diceCount+" dice value is");

@@ -45,6 +45,8 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	}
 	public void RequestAd()
 	{
+		if (interstitial != null)
+			interstitial.Destroy ();
 		interstitial = new InterstitialAd (InterstitialID);
 		AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator)
 			.AddTestDevice("TEST_DEVICE_ID").Build();

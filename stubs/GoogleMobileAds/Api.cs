@@ -44,5 +44,8 @@ namespace GoogleMobileAds.Api
             loaded = false;
             Console.WriteLine("[ad] interstitial shown: " + adUnitId);
         }
+
+        /// <summary>Releases the ad; it is no longer loaded.</summary>
+        public void Destroy() => loaded = false;
     }
 }

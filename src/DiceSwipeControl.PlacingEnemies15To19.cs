@@ -16,44 +16,44 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
         // This index selects the button in EnemyPlacer and is also sent to the opponent.
-        int EnemyIndex = 15;                //Index Of enemyplacer Button DONT CHANGE!
+        int placerIndex = 15;                //Index Of enemyplacer Button DONT CHANGE!
         // This index selects the point in EnemiesPoints. The run checks read from 9 to 17 from
         // this value.
-        int PointPosition = 13;             //index of Enemy Generation point DONT CHANGE!
+        int pointIndex = 13;             //index of Enemy Generation point DONT CHANGE!
 
                                             //Conditions to stop placing more than 4 consective enemies DONT CHANGE!
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             // Each run check returns before any UI change. The placer buttons stay active and no
             // error panel is shown, so the player only sees that nothing was placed.
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        // Window PointPosition - 1 .. PointPosition + 3: one taken point before this one and three
+        // Window pointIndex - 1 .. pointIndex + 3: one taken point before this one and three
         // after.
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
-        // Window PointPosition - 2 .. PointPosition + 2: this point sits in the middle of the
+        // Window pointIndex - 2 .. pointIndex + 2: this point sits in the middle of the
         // five.
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        // Window PointPosition - 3 .. PointPosition + 1: three taken points before this one and
+        // Window pointIndex - 3 .. pointIndex + 1: three taken points before this one and
         // one after.
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        // Window PointPosition - 4 .. PointPosition: the four points before this one are all
+        // Window pointIndex - 4 .. pointIndex: the four points before this one are all
         // taken.
-        if (EnemiesPoints[PointPosition - 4].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -62,7 +62,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         // The button's label marks its cell as taken. "E" is written below after a placement, and
         // a cell showing "T", "P1", "P2" or "P1&2" is also refused. The exact strings must match
         // whatever else writes these labels, or a taken cell would read as free.
-        if (EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
           Debug.Log("can't place enemy here");
           // On a refusal every placer is hidden, so the player cannot try another cell before
@@ -85,24 +85,24 @@ public partial class DiceSwipeControl : MonoBehaviour
                 // The opponent is told about the placement before it is made locally, with the
                 // same button index and point index used here. Both indices must match the
                 // opponent's board layout.
-                onlinePart.EnemyPlacerMultiplayer(EnemyIndex, PointPosition);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
             
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[PointPosition].transform.position, EnemiesPoints[PointPosition].transform.rotation);
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             // The rotator is aimed at the cell, which is the parent of the generation point.
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[PointPosition].transform.parent;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // The enemy is parented to the cell itself, not to the generation point, so it follows
             // the cell's transform.
-            g.transform.parent = EnemiesPoints[PointPosition].transform.parent.gameObject.transform;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // A cell is marked taken by renaming its parent GameObject to "Aquired", and the run
             // checks above read exactly that name. Renaming this object anywhere else, or changing
             // the spelling in only one place, breaks the limit of four in a row.
-            EnemiesPoints[PointPosition].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
             // "E" is kept as the label so the occupancy test above refuses this cell next time. It
             // is drawn in Color.clear so only the enemy sprite shows.
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[EnemyIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -145,39 +145,39 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        int EnemyIndex = 16;            //Index Of enemyplacer Button DONT CHANGE!
-        int PointPosition = 14;         //index of Enemy Generation point DONT CHANGE!
+        int placerIndex = 16;            //Index Of enemyplacer Button DONT CHANGE!
+        int pointIndex = 14;         //index of Enemy Generation point DONT CHANGE!
 
                                         //Conditions to stop placing more than 4 consective enemies DONT CHANGE!
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition - 4].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // Same taken-label test. "E", "T", "P1", "P2" and "P1&2" all refuse the cell.
-        if (EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -195,16 +195,16 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
 
 
-                onlinePart.EnemyPlacerMultiplayer(EnemyIndex, PointPosition);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[PointPosition].transform.position, EnemiesPoints[PointPosition].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[PointPosition].transform.parent;
-            g.transform.parent = EnemiesPoints[PointPosition].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This is the name the run checks rely on.
-            EnemiesPoints[PointPosition].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[EnemyIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -239,39 +239,39 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        int EnemyIndex = 17;              //Index Of enemyplacer Button DONT CHANGE!
-        int PointPosition = 15;           //index of Enemy Generation point DONT CHANGE!
+        int placerIndex = 17;              //Index Of enemyplacer Button DONT CHANGE!
+        int pointIndex = 15;           //index of Enemy Generation point DONT CHANGE!
 
                                           //Conditions to stop placing more than 4 consective enemies DONT CHANGE!
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition - 4].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // Same taken-label test as the other handlers.
-        if (EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -289,16 +289,16 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
 
 
-                onlinePart.EnemyPlacerMultiplayer(EnemyIndex, PointPosition);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[PointPosition].transform.position, EnemiesPoints[PointPosition].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[PointPosition].transform.parent;
-            g.transform.parent = EnemiesPoints[PointPosition].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy is marked by the parent's name, which the run checks read.
-            EnemiesPoints[PointPosition].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[EnemyIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -331,39 +331,39 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        int EnemyIndex = 18;                //Index Of enemyplacer Button DONT CHANGE!
-        int PointPosition = 16;             //index of Enemy Generation point DONT CHANGE!
+        int placerIndex = 18;                //Index Of enemyplacer Button DONT CHANGE!
+        int pointIndex = 16;             //index of Enemy Generation point DONT CHANGE!
 
                                             //Conditions to stop placing more than 4 consective enemies DONT CHANGE!
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition - 4].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // Same taken-label test as the other handlers.
-        if (EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -381,16 +381,16 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
 
 
-                onlinePart.EnemyPlacerMultiplayer(EnemyIndex, PointPosition);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[PointPosition].transform.position, EnemiesPoints[PointPosition].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[PointPosition].transform.parent;
-            g.transform.parent = EnemiesPoints[PointPosition].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy is marked by the parent's name, which the run checks read.
-            EnemiesPoints[PointPosition].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[EnemyIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -416,7 +416,7 @@ public partial class DiceSwipeControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Same steps for button 19 and point 17. The run checks read up to PointPosition + 4, so
+    /// Same steps for button 19 and point 17. The run checks read up to pointIndex + 4, so
     /// EnemiesPoints must hold index 21.
     /// </summary>
     public void PlacingEnemies19()    //For Bottom Enemy Placer  line 5
@@ -424,39 +424,39 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        int EnemyIndex = 19;              //Index Of enemyplacer Button DONT CHANGE!
-        int PointPosition = 17;           //index of Enemy Generation point DONT CHANGE!
+        int placerIndex = 19;              //Index Of enemyplacer Button DONT CHANGE!
+        int pointIndex = 17;           //index of Enemy Generation point DONT CHANGE!
 
                                           //Conditions to stop placing more than 4 consective enemies DONT CHANGE!
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition + 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition + 1].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[PointPosition - 4].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 3].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 2].transform.parent.name == "Aquired" && EnemiesPoints[PointPosition - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // Same taken-label test as the other handlers.
-        if (EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -474,16 +474,16 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
 
 
-                onlinePart.EnemyPlacerMultiplayer(EnemyIndex, PointPosition);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[PointPosition].transform.position, EnemiesPoints[PointPosition].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[PointPosition].transform.parent;
-            g.transform.parent = EnemiesPoints[PointPosition].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy is marked by the parent's name, which the run checks read.
-            EnemiesPoints[PointPosition].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[EnemyIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[EnemyIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);

@@ -5,38 +5,39 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 	public void PlacingEnemies20(){
 
-		// The placer index k is always the point index l plus 2. For example, placer 20 places on
+		// placerIndex is always pointIndex plus 2. For example, placer 20 places on
 		// point 18. onlinePart receives both indices, so the offset has to stay the same in every
 		// handler.
-		int k = 20;
-		// The run checks read points l-4 through l+4, here 14 to 22. EnemiesPoints therefore needs
-		// at least l+5 entries. For PlacingEnemies24 that is 27.
-		int l = 18;
+		int placerIndex = 20;
+		// The run checks read points pointIndex-4 through pointIndex+4, here 14 to 22.
+		// EnemiesPoints therefore needs at least pointIndex+5 entries. For PlacingEnemies24 that is
+		// 27.
+		int pointIndex = 18;
 
-		// Each of the five checks looks at four neighbours of point l. Together they cover every
-		// run of five consecutive points that includes l, from l-4..l to l..l+4, so placing here
-		// would complete five in a row.
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l + 4].transform.parent.name == "Aquired") {
+		// Each of the five checks looks at four neighbours of pointIndex. Together they cover every
+		// run of five consecutive points that includes pointIndex, from pointIndex-4..pointIndex to
+		// pointIndex..pointIndex+4, so placing here would complete five in a row.
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			// A refusal here only logs and returns. The placers stay visible and no error panel is
 			// shown, unlike the occupied-spot branch below.
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 		// Occupancy is read from the parent's name rather than from a flag. Line 53 sets that
 		// name, so renaming a spot's parent in the scene changes these checks.
-		if (EnemiesPoints [l - 4].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
@@ -44,7 +45,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// The placer's child label marks a spot as already taken by an enemy ("E"), by "T", or by
 		// a player ("P1", "P2", "P1&2"). Child 0 must hold a Text component, or GetComponent
 		// returns null and this line throws.
-		if (EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			// Every placer is hidden before the error is shown, so the player cannot pick another
@@ -58,25 +59,25 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		} else {
 			// In a quick game the move is sent online before it is placed locally. It is sent with
-			// the same k and l that the local placement uses.
+			// the same placerIndex and pointIndex that the local placement uses.
 			if (PlayerPrefs.GetInt ("quickgame") == 1) {
-				onlinePart.EnemyPlacerMultiplayer (k, l);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex, pointIndex);
 			}
 			// The enemy is created at the point's own position and rotation. Then it is parented
 			// to the point's parent, the same object that is renamed "Aquired" below.
-			g=Instantiate (EnimesPrefab [0], EnemiesPoints [l].transform.position, EnemiesPoints [l].transform.rotation);
-			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [l].transform.parent;
-			g.transform.parent = EnemiesPoints [l].transform.parent.gameObject.transform;
+			g=Instantiate (EnimesPrefab [0], EnemiesPoints [pointIndex].transform.position, EnemiesPoints [pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 			// This rename is what makes the run checks in this and the other handlers count this
 			// spot from now on.
-			EnemiesPoints [l].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
 			// Writing "E" makes a later call on this placer take the refuse branch. Clearing the
 			// colour hides the letter, so only the sprite shows.
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
 
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
 
-			EnemyPlacer [k].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
+			EnemyPlacer [placerIndex].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
 				EnemyPlacer[i].SetActive (false);
 			}
@@ -108,31 +109,31 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		// Same steps as PlacingEnemies20, shifted by one: placer 21 places on point 19, and the
 		// run checks read points 15 to 23.
-		int k = 21;
-		int l = 19;
+		int placerIndex = 21;
+		int pointIndex = 19;
 
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l - 4].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
-		if (EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
@@ -145,18 +146,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		} else {
 			// The online sync goes out before the local instantiate, as in PlacingEnemies20.
 			if (PlayerPrefs.GetInt ("quickgame") == 1) {
-				onlinePart.EnemyPlacerMultiplayer (k, l);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex, pointIndex);
 			}
-			g=Instantiate (EnimesPrefab [0], EnemiesPoints [l].transform.position, EnemiesPoints [l].transform.rotation);
-			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [l].transform.parent;
-			g.transform.parent = EnemiesPoints [l].transform.parent.gameObject.transform;
+			g=Instantiate (EnimesPrefab [0], EnemiesPoints [pointIndex].transform.position, EnemiesPoints [pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 			// Renaming the parent marks point 19 as taken for the run checks.
-			EnemiesPoints [l].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
 
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
 
-			EnemyPlacer [k].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
+			EnemyPlacer [placerIndex].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
 				EnemyPlacer[i].SetActive (false);
 			}
@@ -180,31 +181,31 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	public void PlacingEnemies22(){
 
 		// Placer 22 places on point 20. The run checks read points 16 to 24.
-		int k = 22;
-		int l = 20;
+		int placerIndex = 22;
+		int pointIndex = 20;
 
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l - 4].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
-		if (EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
@@ -216,18 +217,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		} else {
 			if (PlayerPrefs.GetInt ("quickgame") == 1) {
-				onlinePart.EnemyPlacerMultiplayer (k, l);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex, pointIndex);
 			}
-			g=Instantiate (EnimesPrefab [0], EnemiesPoints [l].transform.position, EnemiesPoints [l].transform.rotation);
-			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [l].transform.parent;
-			g.transform.parent = EnemiesPoints [l].transform.parent.gameObject.transform;
+			g=Instantiate (EnimesPrefab [0], EnemiesPoints [pointIndex].transform.position, EnemiesPoints [pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 			// Renaming the parent marks point 20 as taken for the run checks.
-			EnemiesPoints [l].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
 
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
 
-			EnemyPlacer [k].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
+			EnemyPlacer [placerIndex].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
 				EnemyPlacer[i].SetActive (false);
 			}
@@ -252,31 +253,31 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	public void PlacingEnemies23(){
 
 		// Placer 23 places on point 21. The run checks read points 17 to 25.
-		int k = 23;
-		int l = 21;
+		int placerIndex = 23;
+		int pointIndex = 21;
 
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l - 4].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
-		if (EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
@@ -288,18 +289,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		} else {
 			if (PlayerPrefs.GetInt ("quickgame") == 1) {
-				onlinePart.EnemyPlacerMultiplayer (k, l);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex, pointIndex);
 			}
-			g=Instantiate (EnimesPrefab [0], EnemiesPoints [l].transform.position, EnemiesPoints [l].transform.rotation);
-			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [l].transform.parent;
-			g.transform.parent = EnemiesPoints [l].transform.parent.gameObject.transform;
+			g=Instantiate (EnimesPrefab [0], EnemiesPoints [pointIndex].transform.position, EnemiesPoints [pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 			// Renaming the parent marks point 21 as taken for the run checks.
-			EnemiesPoints [l].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
 
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
 
-			EnemyPlacer [k].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
+			EnemyPlacer [placerIndex].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
 				EnemyPlacer[i].SetActive (false);
 			}
@@ -325,33 +326,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		// Placer 24 places on point 22. The run checks reach point 26, the highest index these
 		// handlers read.
-		int k = 24;
-		int l = 22;
+		int placerIndex = 24;
+		int pointIndex = 22;
 
 		// Four points above point 22 are read here, so the EnemiesPoints array must reach index
 		// 26.
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l + 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l + 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l + 1].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
-		if (EnemiesPoints [l - 4].transform.parent.name == "Aquired" && EnemiesPoints [l - 3].transform.parent.name == "Aquired" && EnemiesPoints [l - 2].transform.parent.name == "Aquired" && EnemiesPoints [l - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints [pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints [pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
-		if (EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2"||EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
@@ -363,18 +364,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		} else {
 			if (PlayerPrefs.GetInt ("quickgame") == 1) {
-				onlinePart.EnemyPlacerMultiplayer (k, l);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex, pointIndex);
 			}
-			g=Instantiate (EnimesPrefab [0], EnemiesPoints [l].transform.position, EnemiesPoints [l].transform.rotation);
-			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [l].transform.parent;
-			g.transform.parent = EnemiesPoints [l].transform.parent.gameObject.transform;
+			g=Instantiate (EnimesPrefab [0], EnemiesPoints [pointIndex].transform.position, EnemiesPoints [pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript> ().target = EnemiesPoints [pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 			// Renaming the parent marks point 22 as taken for the run checks.
-			EnemiesPoints [l].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
 
-			EnemyPlacer [k].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+			EnemyPlacer [placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
 
-			EnemyPlacer [k].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
+			EnemyPlacer [placerIndex].GetComponent<Image> ().sprite = EnemyPlaceEnemy;
 			for (int i = 0; i < EnemyPlacer.Length; i++) {
 				EnemyPlacer[i].SetActive (false);
 			}

@@ -13,16 +13,16 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
         // The placer index is always two above the board point index: 25 -> 23, 26 -> 24, up to 29
         // -> 27. The same pair is sent to the opponent in online games.
-        int enemyArray = 25;
-        // The neighbour checks below read points from enemiesGenPoint - 4 to enemiesGenPoint + 4,
-        // so EnemiesPoints must hold at least enemiesGenPoint + 5 entries. For point 23 that is 19
+        int placerIndex = 25;
+        // The neighbour checks below read points from pointIndex - 4 to pointIndex + 4,
+        // so EnemiesPoints must hold at least pointIndex + 5 entries. For point 23 that is 19
         // to 27.
-        int enemiesGenPoint = 23;
+        int pointIndex = 23;
 
         // A point counts as taken only when its parent object is named exactly "Aquired", with
         // that spelling. Renaming parents in the scene, or correcting the spelling here but not at
         // the assignment below, makes every point look free.
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             // This early return leaves the placer buttons active and shows no error panel, unlike
@@ -30,25 +30,25 @@ public partial class DiceSwipeControl : MonoBehaviour
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -56,7 +56,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // A square is blocked if its label reads "E", "T", "P1", "P2" or "P1&2". Any other text,
         // including empty, allows placement, so new marker values must be added to this list.
-        if (EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             // Every placer is hidden before the error panel opens, so the player cannot tap
@@ -76,26 +76,26 @@ public partial class DiceSwipeControl : MonoBehaviour
             // placer and point indices used here.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(enemyArray,enemiesGenPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
             }
 
             // g is a shared field, so it always refers to the most recently spawned enemy from any
             // of these methods.
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[enemiesGenPoint].transform.position, EnemiesPoints[enemiesGenPoint].transform.rotation);
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             // The rotater aims at the square's parent, the same object that is renamed to
             // "Aquired" below.
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemiesGenPoint].transform.parent;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // Setting transform.parent keeps the enemy's world position, so it stays where it
             // spawned and then moves with the square.
-            g.transform.parent = EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.transform;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is what the neighbour checks read on later taps. Skipping it lets the
             // row limit be bypassed.
-            EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
             // "E" blocks this square on later taps through the label check above. The clear colour
             // hides the letter so only the sprite shows.
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[enemyArray].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -138,37 +138,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies26()
     {
-        int enemyArray = 26;
+        int placerIndex = 26;
         // Neighbour checks read points 20 to 28.
-        int enemiesGenPoint = 24;
+        int pointIndex = 24;
 
         // Rows are five in a row counted with this point. Any window of four taken neighbours
         // refuses the tap silently.
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -176,7 +176,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // The label must be one of the listed markers for the square to count as occupied. An
         // empty label allows placement.
-        if (EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -194,17 +194,17 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The opponent is notified before the local spawn, with indices 26 and 24.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(enemyArray, enemiesGenPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[enemiesGenPoint].transform.position, EnemiesPoints[enemiesGenPoint].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemiesGenPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks point 24 as taken for later neighbour checks. The name must stay "Aquired".
-            EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[enemyArray].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -238,36 +238,36 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies27()
     {
-        int enemyArray = 27;
+        int placerIndex = 27;
         // Neighbour checks read points 21 to 29.
-        int enemiesGenPoint = 25;
+        int pointIndex = 25;
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             // Silent refusal. The placer panels stay open and no error text is set.
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -275,7 +275,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // Occupied-square check. This is the only refusal that closes the placers and shows
         // ErrorText1.
-        if (EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -292,17 +292,17 @@ public partial class DiceSwipeControl : MonoBehaviour
             // In quick games, indices 27 and 25 are sent before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(enemyArray, enemiesGenPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[enemiesGenPoint].transform.position, EnemiesPoints[enemiesGenPoint].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemiesGenPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks point 25 as taken. The neighbour checks depend on this exact name.
-            EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[enemyArray].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -335,42 +335,42 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies28()
     {
-        int enemyArray = 28;
+        int placerIndex = 28;
         // Neighbour checks read points 22 to 30, so EnemiesPoints needs at least 31 entries.
-        int enemiesGenPoint = 26;
+        int pointIndex = 26;
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // Any of the five marker labels blocks this square. Hidden "E" markers still count.
-        if (EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -387,17 +387,17 @@ public partial class DiceSwipeControl : MonoBehaviour
             // In quick games, indices 28 and 26 go to the opponent before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(enemyArray, enemiesGenPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[enemiesGenPoint].transform.position, EnemiesPoints[enemiesGenPoint].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemiesGenPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks point 26 as taken for future row checks.
-            EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[enemyArray].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -429,43 +429,43 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies29()
     {
-        int enemyArray = 29;
+        int placerIndex = 29;
         // This is the highest point in this group. Its checks reach point 31, so EnemiesPoints
         // needs at least 32 entries.
-        int enemiesGenPoint = 27;
+        int pointIndex = 27;
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[enemiesGenPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[enemiesGenPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The square is refused if its label holds any placed marker, including the hidden "E".
-        if (EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -482,17 +482,17 @@ public partial class DiceSwipeControl : MonoBehaviour
             // In quick games, indices 29 and 27 are sent to the opponent first.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(enemyArray, enemiesGenPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[enemiesGenPoint].transform.position, EnemiesPoints[enemiesGenPoint].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemiesGenPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks point 27 as taken. Later checks on points 23 to 31 read this name.
-            EnemiesPoints[enemiesGenPoint].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[enemyArray].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[enemyArray].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);

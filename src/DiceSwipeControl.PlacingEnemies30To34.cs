@@ -13,43 +13,44 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
         // Index into EnemyPlacer (the UI squares). The enemy point index below is always two less,
         // so square 30 pairs with point 28. Any new handler must keep this offset of two.
-        int i1 = 30;
-        int i = 28;
+        int placerIndex = 30;
+        int pointIndex = 28;
 
-        // Five-in-a-row guard, window i..i+4. It refuses when the next four points are all
-        // occupied, because placing at i would make five. An occupied point is marked only by its
-        // parent being named "Aquired", so renaming that object breaks this check.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i + 4].transform.parent.name == "Aquired")
+        // Five-in-a-row guard, window pointIndex..pointIndex+4. It refuses when the next four
+        // points are all occupied, because placing at pointIndex would make five. An occupied point
+        // is marked only by its parent being named "Aquired", so renaming that object breaks this
+        // check.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        // Window i-1..i+3: one occupied point behind and three ahead.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-1..pointIndex+3: one occupied point behind and three ahead.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        // Window i-2..i+2, the placement sitting in the middle of the five.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-2..pointIndex+2, the placement sitting in the middle of the five.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        // Window i-3..i+1: three occupied points behind and one ahead.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-3..pointIndex+1: three occupied points behind and one ahead.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        // Window i-4..i, the four points directly behind. Together the five checks cover every
-        // five-long run that contains i. For i = 28 they read points 24 through 32, so
-        // EnemiesPoints needs at least 33 entries.
-        if (EnemiesPoints[i -4 ].transform.parent.name == "Aquired" && EnemiesPoints[i -3].transform.parent.name == "Aquired" && EnemiesPoints[i -2].transform.parent.name == "Aquired" && EnemiesPoints[i -1].transform.parent.name == "Aquired")
+        // Window pointIndex-4..pointIndex, the four points directly behind. Together the five
+        // checks cover every five-long run that contains pointIndex. For pointIndex = 28 they read
+        // points 24 through 32, so EnemiesPoints needs at least 33 entries.
+        if (EnemiesPoints[pointIndex -4 ].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -58,7 +59,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         // Occupancy check. A square is taken when its label child shows "E", "T", "P1", "P2" or
         // "P1&2". Only these exact strings block placement, and any other text, including empty,
         // counts as free.
-        if (EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -75,25 +76,26 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
 
             // Online play is told before the local enemy is spawned. The same square and point
-            // indices (i1, i) are passed, so the remote side must apply the same offset.
+            // indices (placerIndex, pointIndex) are passed, so the remote side must apply the same
+            // offset.
             if(PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i1,i);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
             }
             // Points 28 through 30 spawn EnimesPrefab[0]. Points 31 and above use index 1.
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             // Rotation target and parent are both the point's parent object. The parent is renamed
             // next, which is the occupancy flag that later five-in-a-row checks read.
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-            g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is the only record of occupancy on the track. It must happen on success
             // so that later checks see this point.
-            EnemiesPoints[i].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
             // Writing "E" makes a later occupancy check refuse this square. The clear colour hides
             // the letter, so only the sprite shows.
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i1].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
                 EnemyPlacer[j].SetActive(false);
@@ -133,43 +135,43 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies31()
     {
         // Square 31 maps to point 29, keeping the offset of two.
-        int i1 = 31;
-        int i = 29;
+        int placerIndex = 31;
+        int pointIndex = 29;
 
-        // Window i..i+4 reads up to point 33.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i + 4].transform.parent.name == "Aquired")
+        // Window pointIndex..pointIndex+4 reads up to point 33.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        // Window i-4..i reads down to point 25.
-        if (EnemiesPoints[i - 4].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-4..pointIndex reads down to point 25.
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The same five labels block the square.
-        if (EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -185,18 +187,18 @@ public partial class DiceSwipeControl : MonoBehaviour
             // Online play is told before the local spawn, with indices 31 and 29.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i1, i);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
             // Point 29 still uses EnimesPrefab[0].
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-            g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy flag for point 29.
-            EnemiesPoints[i].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i1].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
                 EnemyPlacer[j].SetActive(false);
@@ -229,41 +231,42 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies32()
     {
         // Square 32 maps to point 30.
-        int i1 = 32;
-        int i = 30;
+        int placerIndex = 32;
+        int pointIndex = 30;
 
-        // Window i..i+4 reaches point 34, the furthest read in this group before square 33.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i + 4].transform.parent.name == "Aquired")
+        // Window pointIndex..pointIndex+4 reaches point 34, the furthest read in this group before
+        // square 33.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i - 4].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -279,18 +282,18 @@ public partial class DiceSwipeControl : MonoBehaviour
             // Online play is told before the local spawn, with indices 32 and 30.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i1, i);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
             // Point 30 is the last in this group to use EnimesPrefab[0].
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-            g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy flag for point 30.
-            EnemiesPoints[i].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i1].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
                 EnemyPlacer[j].SetActive(false);
@@ -322,41 +325,41 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies33()
     {
         // Square 33 maps to point 31.
-        int i1 = 33;
-        int i = 31;
+        int placerIndex = 33;
+        int pointIndex = 31;
 
-        // Window i..i+4 reads up to point 35.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i + 4].transform.parent.name == "Aquired")
+        // Window pointIndex..pointIndex+4 reads up to point 35.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i - 4].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -373,18 +376,18 @@ public partial class DiceSwipeControl : MonoBehaviour
             // remote side chooses its prefab on its own.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i1, i);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
             // Points 31 and 32 spawn EnimesPrefab[1], so the prefab array needs at least two
             // entries.
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-            g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy flag for point 31.
-            EnemiesPoints[i].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i1].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
                 EnemyPlacer[j].SetActive(false);
@@ -417,41 +420,41 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies34()
     {
         // Square 34 maps to point 32.
-        int i1 = 34;
-        int i = 32;
+        int placerIndex = 34;
+        int pointIndex = 32;
 
-        // Window i..i+4 reaches point 36, the highest index read in this file.
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i + 4].transform.parent.name == "Aquired")
+        // Window pointIndex..pointIndex+4 reaches point 36, the highest index read in this file.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i + 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i + 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i + 1].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[i - 4].transform.parent.name == "Aquired" && EnemiesPoints[i - 3].transform.parent.name == "Aquired" && EnemiesPoints[i - 2].transform.parent.name == "Aquired" && EnemiesPoints[i - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -467,17 +470,17 @@ public partial class DiceSwipeControl : MonoBehaviour
             // Online play is told with indices 34 and 32.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i1, i);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
             // Point 32 uses EnimesPrefab[1].
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-            g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Occupancy flag for point 32.
-            EnemiesPoints[i].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i1].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i1].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
                 EnemyPlacer[j].SetActive(false);

@@ -6,38 +6,38 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public void PlacingEnemies35()
     {
-        int i = 35;
+        int placerIndex = 35;
 
-        int k = 33;
+        int pointIndex = 33;
 
-        // Every index here is on EnemiesPoints, which is offset two below the placer index (k = i
-        // - 2, here 33 for placer 35). A point counts as occupied only when its parent object is
-        // named "Aquired".
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k + 4].transform.parent.name == "Aquired")
+        // Every index here is on EnemiesPoints, which is offset two below the placer index
+        // (pointIndex = placerIndex - 2, here 33 for placer 35). A point counts as occupied only
+        // when its parent object is named "Aquired".
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k - 4].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -48,7 +48,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // The placer label doubles as the space state. "E", "T", "P1", "P2" and "P1&2" all mean
         // the space is taken. Any other text lets the enemy be placed.
-        if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             // Every placer is hidden before the error panel opens, so the player cannot pick
@@ -63,28 +63,28 @@ public partial class DiceSwipeControl : MonoBehaviour
         else
         {
             // The online report goes out before the local spawn and counter changes. It sends both
-            // the placer index i and the point index k.
+            // placerIndex and pointIndex.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i, k);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
             // Prefab slot 1 is spawned at the point's own position and rotation. The field g is
             // overwritten on every placement, so it only ever refers to the latest enemy.
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
+            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // The enemy is parented under the point's parent. Renaming that parent to "Aquired" on
             // the next line is what the five-in-a-row checks read on later placements.
-            g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
-            EnemiesPoints[k].transform.parent.gameObject.name = "Aquired";
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
 
             // Setting the label to "E" is what makes the occupied test refuse this space next
             // time. The clear colour hides that label behind the enemy sprite.
-            EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int j = 0; j < EnemyPlacer.Length; j++)
             {
@@ -124,43 +124,43 @@ public partial class DiceSwipeControl : MonoBehaviour
     //Pointing to the Particular Enemy Points and Instantiate Enemies accordingly
     public void PlacingEnemies36()
     {
-        int i = 36;
+        int placerIndex = 36;
 
-        int k = 34;
+        int pointIndex = 34;
 
-        // Point index is k = 34 for placer 36. The window checks reach indices 30 to 38.
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k + 4].transform.parent.name == "Aquired")
+        // pointIndex is 34 for placer 36. The window checks reach indices 30 to 38.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k - 4].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The labels "E", "T", "P1", "P2" and "P1&2" mark the space as taken.
-        if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int j = 0; j < EnemyPlacer.Length; j++)
@@ -175,20 +175,20 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The move is reported online before the enemy spawns locally.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i, k);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
-            g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
+            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
-            EnemiesPoints[k].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             
                 // "E" blocks any later placement here. The clear colour hides the label.
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-                EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+                EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
                 for (int j = 0; j < EnemyPlacer.Length; j++)
                 {
@@ -224,43 +224,43 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public void PlacingEnemies37()
     {
-        int i = 37;
+        int placerIndex = 37;
 
-        int k = 35;
+        int pointIndex = 35;
 
-        // Point index is k = 35 for placer 37. The window checks reach indices 31 to 39.
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k + 4].transform.parent.name == "Aquired")
+        // pointIndex is 35 for placer 37. The window checks reach indices 31 to 39.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k - 4].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The labels "E", "T", "P1", "P2" and "P1&2" mark the space as taken.
-        if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int j = 0; j < EnemyPlacer.Length; j++)
@@ -275,20 +275,20 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The move is reported online before the enemy spawns locally.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i, k);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
-            g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
+            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
-            EnemiesPoints[k].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             
                 // "E" blocks any later placement here. The clear colour hides the label.
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-                EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+                EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
                 for (int j = 0; j < EnemyPlacer.Length; j++)
                 {
@@ -320,43 +320,43 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public void PlacingEnemies38()
     {
-        int i = 38;
+        int placerIndex = 38;
 
-        int k = 36;
+        int pointIndex = 36;
 
-        // Point index is k = 36 for placer 38. The window checks reach indices 32 to 40.
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k + 4].transform.parent.name == "Aquired")
+        // pointIndex is 36 for placer 38. The window checks reach indices 32 to 40.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k - 4].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The labels "E", "T", "P1", "P2" and "P1&2" mark the space as taken.
-        if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int j = 0; j < EnemyPlacer.Length; j++)
@@ -371,20 +371,20 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The move is reported online before the enemy spawns locally.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i, k);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
-            g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
+            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
-            EnemiesPoints[k].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             
                 // "E" blocks any later placement here. The clear colour hides the label.
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-                EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+                EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
                 for (int j = 0; j < EnemyPlacer.Length; j++)
                 {
@@ -416,44 +416,44 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public void PlacingEnemies39()
     {
-        int i = 39;
+        int placerIndex = 39;
 
-        int k = 37;
+        int pointIndex = 37;
 
-        // Point index is k = 37 for placer 39. The window checks reach indices 33 to 41, so
+        // pointIndex is 37 for placer 39. The window checks reach indices 33 to 41, so
         // EnemiesPoints needs at least 42 entries.
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k + 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k + 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k + 1].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[k - 4].transform.parent.name == "Aquired" && EnemiesPoints[k - 3].transform.parent.name == "Aquired" && EnemiesPoints[k - 2].transform.parent.name == "Aquired" && EnemiesPoints[k - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
         // The labels "E", "T", "P1", "P2" and "P1&2" mark the space as taken.
-        if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int j = 0; j < EnemyPlacer.Length; j++)
@@ -468,20 +468,20 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The move is reported online before the enemy spawns locally.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(i, k);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
-            g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
+            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
-            EnemiesPoints[k].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             
                 // "E" blocks any later placement here. The clear colour hides the label.
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-                EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-                EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+                EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+                EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
                 for (int j = 0; j < EnemyPlacer.Length; j++)
                 {

@@ -5,31 +5,34 @@ using UnityEngine.UI;
 public partial class DiceSwipeControl : MonoBehaviour {
 
 	/// <summary>
-	/// Each PlacingEnemiesNN handler follows the same pattern: k indexes EnemyPlacer (the tapped
-	/// tile) and i indexes EnemiesPoints (where the piece goes). In all five handlers k equals i +
-	/// 2, so editing one pair means editing the other to match.
+	/// Each PlacingEnemiesNN handler follows the same pattern: placerIndex indexes EnemyPlacer (the
+	/// tapped tile) and pointIndex indexes EnemiesPoints (where the piece goes). In all five
+	/// handlers placerIndex equals pointIndex + 2, so editing one pair means editing the other to
+	/// match.
 	/// </summary>
 	public void PlacingEnemies40()  // 40 - 38
 	{
-		// k selects the tile whose child Text holds its marker ("E", "T", "P1", "P2" or "P1&2")
-		// and whose Image shows its sprite.
-		int k = 40;
-		// The run checks below read EnemiesPoints[i - 4] through EnemiesPoints[i + 4]. For i = 38
-		// that is 34..42, so EnemiesPoints must hold at least 43 entries for this handler.
-		int i = 38;
+		// placerIndex selects the tile whose child Text holds its marker ("E", "T", "P1", "P2" or
+		// "P1&2") and whose Image shows its sprite.
+		int placerIndex = 40;
+		// The run checks below read EnemiesPoints[pointIndex - 4] through
+		// EnemiesPoints[pointIndex + 4]. For pointIndex = 38 that is 34..42, so EnemiesPoints must
+		// hold at least 43 entries for this handler.
+		int pointIndex = 38;
 
         //4 Consective Block's Validation
-        if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i + 4].transform.parent).name == "Aquired")
+        if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 4].transform.parent).name == "Aquired")
 		{
-			// These five checks cover every window of four points that, together with i, would
-			// make five in a row: i+1..i+4, i-1..i+3, i-2..i+2, i-3..i+1 and i-4..i-1. A spot is
-			// occupied only when its parent is named exactly "Aquired", the same name set during
-			// placement below.
+			// These five checks cover every window of four points that, together with pointIndex,
+			// would make five in a row: pointIndex+1..pointIndex+4, pointIndex-1..pointIndex+3,
+			// pointIndex-2..pointIndex+2, pointIndex-3..pointIndex+1 and
+			// pointIndex-4..pointIndex-1. A spot is occupied only when its parent is named exactly
+			// "Aquired", the same name set during placement below.
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			// This rejection only logs. Unlike the marker rejection below, it leaves the placers
 			// visible and shows no error panel.
@@ -37,30 +40,30 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i - 4].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex - 4].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			// The run checks come before the marker check, so a tile that fails both is refused
 			// with only a log message.
 			return;
 		}
-		else if ((EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
+		else if ((EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			// Any of these five markers means the tile is already taken or marked. Tiles with any
 			// other text, including empty text, fall through to placement.
@@ -76,28 +79,29 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		else
 		{
 			// The placement is sent to the online opponent before it is applied locally, using the
-			// same k and i. The receiving side must use the same tile-to-point pairing.
+			// same placerIndex and pointIndex. The receiving side must use the same tile-to-point
+			// pairing.
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
 				// Only the quickgame flag is checked here. Any value other than 1, including a
 				// missing key (which reads as 0), keeps the placement local.
-				onlinePart.EnemyPlacerMultiplayer(k,i);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 
 			//We need to Instantiate Enemy
-			g = Instantiate(EnimesPrefab[1],EnemiesPoints[i].transform.position, EnemiesPoints[i].transform.rotation);
+			g = Instantiate(EnimesPrefab[1],EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
 			// The piece is parented to the point's parent, the same object that is renamed to
 			// "Aquired". Later run checks therefore see this spot as occupied.
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
 			// Renaming this parent is the only way occupancy is recorded for the run checks. A
 			// different spelling here or in the checks would let runs of five pass.
-			g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
-			(EnemiesPoints[i].transform.parent).gameObject.name = "Aquired";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+			(EnemiesPoints[pointIndex].transform.parent).gameObject.name = "Aquired";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
 			// The "E" marker is kept but made transparent, so the sprite shows while the marker
 			// check still refuses this tile later.
-			EnemyPlacer[k].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             // All placers are closed after a successful placement, the same as after a rejection.
             for (int q = 0; q < EnemyPlacer.Length; q++)
@@ -132,48 +136,48 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same rules as PlacingEnemies40, with k = 41 and i = 39. The run checks read
+	/// Same rules as PlacingEnemies40, with placerIndex = 41 and pointIndex = 39. The run checks read
 	/// EnemiesPoints[35..43].
 	/// </summary>
 	public void PlacingEnemies41()  // 41 - 39
 	{
-		int k = 41;
-		int i = 39;
+		int placerIndex = 41;
+		int pointIndex = 39;
 
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i + 4].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 4].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i - 4].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex - 4].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		else if ((EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
+		else if ((EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
             for (int q = 0; q < EnemyPlacer.Length; q++)
@@ -187,17 +191,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			// As in every handler, the opponent is notified before the local piece is created.
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(k,i);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 			
 			//We need to Instantiate Enemy
-			g = Instantiate(EnimesPrefab[1],EnemiesPoints[i].transform.position,EnemiesPoints[i].transform.rotation);
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-			g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
-			(EnemiesPoints[i].transform.parent).gameObject.name = "Aquired";
-            (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[k].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			g = Instantiate(EnimesPrefab[1],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+			(EnemiesPoints[pointIndex].transform.parent).gameObject.name = "Aquired";
+            (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int q = 0; q < EnemyPlacer.Length; q++)
                 EnemyPlacer[q].SetActive(false);
@@ -223,48 +227,48 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same rules as PlacingEnemies40, with k = 42 and i = 40. The run checks read
+	/// Same rules as PlacingEnemies40, with placerIndex = 42 and pointIndex = 40. The run checks read
 	/// EnemiesPoints[36..44].
 	/// </summary>
 	public void PlacingEnemies42() // 42 - 40
 	{
-		int k = 42;
-		int i = 40;
+		int placerIndex = 42;
+		int pointIndex = 40;
 
-        if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i + 4].transform.parent).name == "Aquired")
+        if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 4].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i - 4].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex - 4].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		else if ((EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
+		else if ((EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
             for (int q = 0; q < EnemyPlacer.Length; q++)
@@ -277,17 +281,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(k,i);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 			
 			//We need to Instantiate Enemy
-			g = Instantiate(EnimesPrefab[1],EnemiesPoints[i].transform.position,EnemiesPoints[i].transform.rotation);
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-			g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
-			(EnemiesPoints[i].transform.parent).gameObject.name = "Aquired";
-            (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[k].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			g = Instantiate(EnimesPrefab[1],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+			(EnemiesPoints[pointIndex].transform.parent).gameObject.name = "Aquired";
+            (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int q = 0; q < EnemyPlacer.Length; q++)
                 EnemyPlacer[q].SetActive(false);
@@ -313,48 +317,48 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same rules as PlacingEnemies40, with k = 43 and i = 41. The run checks read
+	/// Same rules as PlacingEnemies40, with placerIndex = 43 and pointIndex = 41. The run checks read
 	/// EnemiesPoints[37..45].
 	/// </summary>
 	public void PlacingEnemies43()  // 43 - 41
 	{
-		int k = 43;
-		int i = 41;
+		int placerIndex = 43;
+		int pointIndex = 41;
 
-        if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i + 4].transform.parent).name == "Aquired")
+        if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 4].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i - 4].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex - 4].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		else if ((EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
+		else if ((EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
             for (int q = 0; q < EnemyPlacer.Length; q++)
@@ -367,17 +371,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(k,i);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 			
 			//We need to Instantiate Enemy
-			g = Instantiate(EnimesPrefab[1],EnemiesPoints[i].transform.position,EnemiesPoints[i].transform.rotation);
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-			g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
-			(EnemiesPoints[i].transform.parent).gameObject.name = "Aquired";
-            (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[k].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			g = Instantiate(EnimesPrefab[1],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+			(EnemiesPoints[pointIndex].transform.parent).gameObject.name = "Aquired";
+            (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int q = 0; q < EnemyPlacer.Length; q++)
                 EnemyPlacer[q].SetActive(false);
@@ -403,49 +407,49 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Same rules as PlacingEnemies40, with k = 44 and i = 42. The run checks read
+	/// Same rules as PlacingEnemies40, with placerIndex = 44 and pointIndex = 42. The run checks read
 	/// EnemiesPoints[38..46], so EnemiesPoints needs at least 47 entries and EnemyPlacer at least
 	/// 45.
 	/// </summary>
 	public void PlacingEnemies44()  // 44 - 42
 	{
-		int k = 44;
-		int i = 42;
+		int placerIndex = 44;
+		int pointIndex = 42;
 
-        if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i + 4].transform.parent).name == "Aquired")
+        if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 4].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i + 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i + 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex + 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i + 1].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex + 1].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		else
-		if ((EnemiesPoints[i - 4].transform.parent).name == "Aquired" && (EnemiesPoints[i - 3].transform.parent).name == "Aquired" && (EnemiesPoints[i - 2].transform.parent).name == "Aquired" && (EnemiesPoints[i - 1].transform.parent).name == "Aquired")
+		if ((EnemiesPoints[pointIndex - 4].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 3].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 2].transform.parent).name == "Aquired" && (EnemiesPoints[pointIndex - 1].transform.parent).name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		else if ((EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
-		         (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
+		else if ((EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "E" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "T" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P2" ||
+		         (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
             for (int q = 0; q < EnemyPlacer.Length; q++)
@@ -458,19 +462,19 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(k,i);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 			
 			//We need to Instantiate Enemy
-			g = Instantiate(EnimesPrefab[1],EnemiesPoints[i].transform.position,EnemiesPoints[i].transform.rotation);
+			g = Instantiate(EnimesPrefab[1],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);
 			// The rotater targets the same parent the piece is attached to and that is marked
 			// "Aquired".
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[i].transform.parent;
-			g.transform.parent = EnemiesPoints[i].transform.parent.gameObject.transform;
-			(EnemiesPoints[i].transform.parent).gameObject.name = "Aquired";
-            (EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
-			(EnemyPlacer[k].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[k].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+			(EnemiesPoints[pointIndex].transform.parent).gameObject.name = "Aquired";
+            (EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().text = "E";
+			(EnemyPlacer[placerIndex].transform.GetChild(0)).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int q = 0; q < EnemyPlacer.Length; q++)
                 EnemyPlacer[q].SetActive(false);

@@ -6,17 +6,17 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies45()              //place enemy function....places it into the corresponsing hiter
     {
 
-        // pointNumber indexes EnemyPlacer, the clickable square. hitPoint indexes EnemiesPoints,
-        // the spot where the enemy is spawned. In all five handlers hitPoint is pointNumber minus
+        // placerIndex indexes EnemyPlacer, the clickable square. pointIndex indexes EnemiesPoints,
+        // the spot where the enemy is spawned. In all five handlers pointIndex is placerIndex minus
         // 2, so square 45 spawns at point 43.
-        int pointNumber = 45;                    //which index generation point you want to consider
-        int hitPoint = 43;                       //which index is the hitter position to place
+        int placerIndex = 45;                    //which index generation point you want to consider
+        int pointIndex = 43;                       //which index is the hitter position to place
 
-        // Each of the five checks covers one window of five squares that includes hitPoint, with
+        // Each of the five checks covers one window of five squares that includes pointIndex, with
         // the other four already "Aquired". If any window is full, placing here would make five in
-        // a row, so the method returns. For hitPoint 43 the windows are 43–47, 42–46, 41–45, 40–44
+        // a row, so the method returns. For pointIndex 43 the windows are 43–47, 42–46, 41–45, 40–44
         // and 39–43.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             // This path returns before the placers are hidden and before any error panel is shown.
             // It differs from the occupied-square branch below, which does both.
@@ -25,32 +25,32 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         }
 
-        // This window is shifted one to the left of the one above: hitPoint-1 through hitPoint+3.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        // This window is shifted one to the left of the one above: pointIndex-1 through pointIndex+3.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        // Window hitPoint-2 through hitPoint+2, with hitPoint in the middle.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-2 through pointIndex+2, with pointIndex in the middle.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        // Window hitPoint-3 through hitPoint+1.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-3 through pointIndex+1.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        // Window hitPoint-4 through hitPoint, with hitPoint as the rightmost square.
-        if (EnemiesPoints[hitPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        // Window pointIndex-4 through pointIndex, with pointIndex as the rightmost square.
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -60,7 +60,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         // The square counts as taken if its label is any of these five markers. Any other label,
         // including the visible number, lets placement go on. Writing "E" below is what makes a
         // second click on the same square land here.
-        if (EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -81,30 +81,30 @@ public partial class DiceSwipeControl : MonoBehaviour
         else
         {
             // The online call goes before the local spawn, so the other side is told about the
-            // same pointNumber and hitPoint pair used here.
+            // same placerIndex and pointIndex pair used here.
             if (PlayerPrefs.GetInt("quickgame") == 1)//online
             {
-                onlinePart.EnemyPlacerMultiplayer(pointNumber, hitPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 
             }
 
             // The enemy is parented to the point's parent object. That parent is then renamed
             // "Aquired", which is the name the five-in-a-row checks read.
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[hitPoint].transform.position, EnemiesPoints[hitPoint].transform.rotation) as GameObject;
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[hitPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[hitPoint].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is the only record of occupancy that those checks use. Renaming this
             // object elsewhere would change what they treat as filled.
-            EnemiesPoints[hitPoint].transform.parent.gameObject.name="Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name="Aquired";
 
 
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
             // The text stays "E" but is drawn with a clear colour, so the number disappears while
             // the occupancy marker stays readable in code.
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
 
 
-            EnemyPlacer[pointNumber].GetComponent<Image>().sprite=EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite=EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
 
             // Every placer is hidden after a successful placement, so each call places at most one
             // enemy.
@@ -155,48 +155,48 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies46()              //place enemy function....places it into the corresponsing hiter
     {
 
-        // Square 46 spawns at point 44, keeping the pointNumber minus 2 offset.
-        int pointNumber = 46;                    //which index generation point you want to consider
-        int hitPoint = 44;                       //which index is the hitter position to place
+        // Square 46 spawns at point 44, keeping the placerIndex minus 2 offset.
+        int placerIndex = 46;                    //which index generation point you want to consider
+        int pointIndex = 44;                       //which index is the hitter position to place
 
 
         // The five windows, one per check in order, are 44–48, 43–47, 42–46, 41–45 and 40–44.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
         // Occupied squares show the error panel. Free squares fall through to placement.
-        if (EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -217,21 +217,21 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The peer is notified before the local spawn, as in the other handlers.
             if (PlayerPrefs.GetInt("quickgame") == 1)//online
             {
-                onlinePart.EnemyPlacerMultiplayer(pointNumber, hitPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[hitPoint].transform.position, EnemiesPoints[hitPoint].transform.rotation) as GameObject;
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[hitPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[hitPoint].transform.parent.gameObject.transform;
-            EnemiesPoints[hitPoint].transform.parent.gameObject.name = "Aquired";
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
 
 
-            EnemyPlacer[pointNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
 
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
@@ -272,47 +272,47 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
 
         // Square 47 spawns at point 45.
-        int pointNumber = 47;                    //which index generation point you want to consider
-        int hitPoint = 45;                       //which index is the hitter position to place
+        int placerIndex = 47;                    //which index generation point you want to consider
+        int pointIndex = 45;                       //which index is the hitter position to place
 
 
         // The five windows are 45–49, 44–48, 43–47, 42–46 and 41–45.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
         // The same five markers block placement here.
-        if (EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -333,21 +333,21 @@ public partial class DiceSwipeControl : MonoBehaviour
             // Online sync happens first, then the local placement.
             if (PlayerPrefs.GetInt("quickgame") == 1)//online
             {
-                onlinePart.EnemyPlacerMultiplayer(pointNumber, hitPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[hitPoint].transform.position, EnemiesPoints[hitPoint].transform.rotation) as GameObject;
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[hitPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[hitPoint].transform.parent.gameObject.transform;
-            EnemiesPoints[hitPoint].transform.parent.gameObject.name = "Aquired";
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
 
 
-            EnemyPlacer[pointNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
 
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
@@ -388,48 +388,48 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
 
         // Square 48 spawns at point 46.
-        int pointNumber = 48;                    //which index generation point you want to consider
-        int hitPoint = 46;                       //which index is the hitter position to place
+        int placerIndex = 48;                    //which index generation point you want to consider
+        int pointIndex = 46;                       //which index is the hitter position to place
 
 
         // The five windows are 46–50, 45–49, 44–48, 43–47 and 42–46. EnemiesPoints must hold at
         // least 51 entries for the first check.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
         // The same occupancy test as in the other handlers.
-        if (EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -450,21 +450,21 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The peer is notified before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)//online
             {
-                onlinePart.EnemyPlacerMultiplayer(pointNumber, hitPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[hitPoint].transform.position, EnemiesPoints[hitPoint].transform.rotation) as GameObject;
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[hitPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[hitPoint].transform.parent.gameObject.transform;
-            EnemiesPoints[hitPoint].transform.parent.gameObject.name = "Aquired";
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
 
 
-            EnemyPlacer[pointNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
 
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
@@ -505,49 +505,49 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
 
         // Square 49 spawns at point 47.
-        int pointNumber = 49;                    //which index generation point you want to consider
-        int hitPoint = 47;                       //which index is the hitter position to place
+        int placerIndex = 49;                    //which index generation point you want to consider
+        int pointIndex = 47;                       //which index is the hitter position to place
 
 
         // The five windows are 47–51, 46–50, 45–49, 44–48 and 43–47. The first check reads index
         // 51, so EnemiesPoints must hold at least 52 entries, or an IndexOutOfRangeException is
         // thrown before any check can return.
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint + 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint + 1].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
 
-        if (EnemiesPoints[hitPoint - 4].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 3].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 2].transform.parent.name == "Aquired" && EnemiesPoints[hitPoint - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
 
         }
         // The same occupancy test as in the other handlers.
-        if (EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
 
@@ -568,21 +568,21 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The peer is notified before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)//online
             {
-                onlinePart.EnemyPlacerMultiplayer(pointNumber, hitPoint);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[hitPoint].transform.position, EnemiesPoints[hitPoint].transform.rotation) as GameObject;
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[hitPoint].transform.parent;
-            g.transform.parent = EnemiesPoints[hitPoint].transform.parent.gameObject.transform;
-            EnemiesPoints[hitPoint].transform.parent.gameObject.name = "Aquired";
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
-            EnemyPlacer[pointNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";        //assigning the value of enemy
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;//hiding the number
 
 
-            EnemyPlacer[pointNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;   //changing image of the placer to indicate enemy placed
 
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {

@@ -3,37 +3,38 @@ using UnityEngine.UI;
 
 public partial class DiceSwipeControl : MonoBehaviour {
 	/// <summary>
-	/// One of a family of handlers that each place an enemy for one fixed spot. Here a = 5 picks
-	/// the placer button and b = 3 picks the track point, so a = b + 2 in every handler. Placement
-	/// goes ahead only if no run of five would form and the placer is not already marked.
+	/// One of a family of handlers that each place an enemy for one fixed spot. Here
+	/// placerIndex = 5 picks the placer button and pointIndex = 3 picks the track point, so
+	/// placerIndex = pointIndex + 2 in every handler. Placement goes ahead only if no run of five would form and
+	/// the placer is not already marked.
 	/// </summary>
 	public void PlacingEnemies5()
 	{
-		int a = 5;
+		int placerIndex = 5;
 		// The point's parent being named "Aquired" is the only sign of occupancy that these checks
-		// read. Indices up to b + 4 (7 here) must exist in EnemiesPoints.
-		int b = 3;
+		// read. Indices up to pointIndex + 4 (7 here) must exist in EnemiesPoints.
+		int pointIndex = 3;
 
-		// Each check covers one window of five points that contains b, and refuses if the other
-		// four are all taken. This one covers b+1..b+4.
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b + 4].transform.parent.name == "Aquired") {
+		// Each check covers one window of five points that contains pointIndex, and refuses if the
+		// other four are all taken. This one covers pointIndex+1..pointIndex+4.
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			// This rejection only logs and returns. The placer buttons stay active and no error
 			// panel is shown, unlike the marked-spot rejection below.
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		// The window b-1..b+3.
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b -1].transform.parent.name == "Aquired") {
+		// The window pointIndex-1..pointIndex+3.
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		// The window b-2..b+2.
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		// The window pointIndex-2..pointIndex+2.
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		// The window b-3..b+1. With b = 3 this reads index 0.
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		// The window pointIndex-3..pointIndex+1. With pointIndex = 3 this reads index 0.
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}		
@@ -41,7 +42,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 		// A placer whose label is "E", "T", "P1", "P2" or "P1&2" is refused. "E" is written below
 		// after a placement, so the same spot cannot take a second enemy through this button.
-		if (EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
 			Debug.Log("can't place enemy here");
 			// All placers are hidden before the error shows, so no other spot can be picked while
 			// the panel is up.
@@ -53,25 +54,25 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			ErrorForEnemyPlacer.SetActive(true);
 		}else{
 
-		// In a quick game the move is sent with the same a and b before it is applied here, so the
-		// other side gets the identical placer and point indices.
+		// In a quick game the move is sent with the same placerIndex and pointIndex before it is
+		// applied here, so the other side gets the identical placer and point indices.
 		if(PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(a,b);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 		}
 		// The enemy is spawned at the point's own position and rotation, but it is attached to and
 		// faces the point's parent.
-		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [b].transform.position,EnemiesPoints [b].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [b].transform.parent;
-		g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
+		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [pointIndex].transform.position,EnemiesPoints [pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
 		// Renaming the parent marks it taken. That is what the run checks in this and the other
 		// handlers read.
-		EnemiesPoints [b].transform.parent.gameObject.name = "Aquired";
+		EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
 		// The label keeps the "E" value that the refusal test reads. Its colour is cleared so only
 		// the enemy sprite is visible.
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		// The placers are closed after a successful placement too, so each pick spends exactly one
 		// token.
 		for (int c = 0; c< EnemyPlacer.Length; c++)
@@ -98,38 +99,38 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// The same flow for placer 6 and point 4. From b = 4 on, all five windows around b are
-	/// checked, reaching indices 0 through 8.
+	/// The same flow for placer 6 and point 4. From pointIndex = 4 on, all five windows around
+	/// pointIndex are checked, reaching indices 0 through 8.
 	/// </summary>
 	public void PlacingEnemies6()
 	{
-		int a = 6;
-		int b = 4;
+		int placerIndex = 6;
+		int pointIndex = 4;
 
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b -1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}		
-		// The window b-4..b-1. For b = 4 this starts at index 0.
-		if (EnemiesPoints[b - 4].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		// The window pointIndex-4..pointIndex-1. For pointIndex = 4 this starts at index 0.
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
 
-	if (EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
+	if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
 		Debug.Log("can't place enemy here");
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
@@ -141,17 +142,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// The move is sent before the local placement, as in the other handlers.
 		if(PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(a,b);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 		}
 		// The spawn, the occupancy mark and the token spending follow the same order as in the
 		// other handlers.
-		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [b].transform.position,EnemiesPoints [b].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [b].transform.parent;
-		g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
-		EnemiesPoints [b].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [pointIndex].transform.position,EnemiesPoints [pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
 			EnemyPlacer[c].SetActive(false);
@@ -176,32 +177,32 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies7()
 	{
-		int a = 7;
-		int b = 5;
+		int placerIndex = 7;
+		int pointIndex = 5;
 
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b -1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}		
-		if (EnemiesPoints[b - 4].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
 
-	if (EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
+	if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
 		Debug.Log("can't place enemy here");
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
@@ -213,15 +214,15 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// In a quick game, (7, 5) is forwarded to the online side.
 		if(PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(a,b);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 		}
-		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [b].transform.position,EnemiesPoints [b].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [b].transform.parent;
-		g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
-		EnemiesPoints [b].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [pointIndex].transform.position,EnemiesPoints [pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
 			EnemyPlacer[c].SetActive(false);
@@ -247,32 +248,32 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies8()
 	{
-		int a = 8;
-		int b = 6;
+		int placerIndex = 8;
+		int pointIndex = 6;
 
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b -1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}		
-		if (EnemiesPoints[b - 4].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
 
-	if (EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
+	if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
 		Debug.Log("can't place enemy here");
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
@@ -284,15 +285,15 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// In a quick game, (8, 6) is forwarded to the online side.
 		if(PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(a,b);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 		}
-		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [b].transform.position,EnemiesPoints [b].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [b].transform.parent;
-		g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
-		EnemiesPoints [b].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [pointIndex].transform.position,EnemiesPoints [pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
 			EnemyPlacer[c].SetActive(false);
@@ -318,33 +319,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies9()
 	{
-		int a = 9;
-		int b = 7;
+		int placerIndex = 9;
+		int pointIndex = 7;
 
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b + 3].transform.parent.name == "Aquired" && EnemiesPoints[b -1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b + 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[b + 1].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}		
-		// The window b-4..b-1 is points 3 to 6.
-		if (EnemiesPoints[b - 4].transform.parent.name == "Aquired" && EnemiesPoints[b - 3].transform.parent.name == "Aquired" && EnemiesPoints[b - 2].transform.parent.name == "Aquired" && EnemiesPoints[b - 1].transform.parent.name == "Aquired") {
+		// The window pointIndex-4..pointIndex-1 is points 3 to 6.
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}	
 
 
-	if (EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
+	if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" ||EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2"){
 		Debug.Log("can't place enemy here");
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
@@ -356,15 +357,15 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// In a quick game, (9, 7) is forwarded to the online side.
 		if(PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(a,b);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 		}
-		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [b].transform.position,EnemiesPoints [b].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [b].transform.parent;
-		g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
-		EnemiesPoints [b].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate (EnimesPrefab[0] ,EnemiesPoints [pointIndex].transform.position,EnemiesPoints [pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target =EnemiesPoints [pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints [pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints [pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int c = 0; c< EnemyPlacer.Length; c++)
 		{
 			EnemyPlacer[c].SetActive(false);

@@ -4,21 +4,24 @@ using UnityEngine;
 public partial class DiceSwipeControl : MonoBehaviour
 {
 	/// <summary>
-	/// Board spot handler for placer 65. Each PlacingEnemiesNN method is identical except for i and
-	/// j: i is the index into EnemyPlacer (the UI spot) and j is the index into EnemiesPoints (the
-	/// world point). Here j is always i - 2, so the two arrays are offset by two.
+	/// Board spot handler for placer 65. Each PlacingEnemiesNN method is identical except for
+	/// placerIndex and pointIndex: placerIndex is the index into EnemyPlacer (the UI spot) and
+	/// pointIndex is the index into EnemiesPoints (the world point). Here pointIndex is always
+	/// placerIndex - 2, so the two arrays are offset by two.
 	/// </summary>
 	public void PlacingEnemies65()
 	{
-		int i = 65;
-		int j = 63;
-		// The spot at j would complete five in a row if any window of four neighbours around it is
-		// already occupied. Because && binds tighter than ||, each group of four is one
-		// alternative: (j+1..j+4), (j-1, j+1..j+3), (j-2, j-1, j+1, j+2), (j-3..j-1, j+1) and
-		// (j-4..j-1). Occupancy is read from the parent object's name, which is set further down
-		// when an enemy is placed. The check reads up to j + 4, so for j = 63 EnemiesPoints must
-		// hold at least index 67.
-		if (EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j + 4].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j - 4].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired")
+		int placerIndex = 65;
+		int pointIndex = 63;
+		// The spot at pointIndex would complete five in a row if any window of four neighbours
+		// around it is already occupied. Because && binds tighter than ||, each group of four is
+		// one alternative: (pointIndex+1..pointIndex+4), (pointIndex-1,
+		// pointIndex+1..pointIndex+3), (pointIndex-2, pointIndex-1, pointIndex+1, pointIndex+2),
+		// (pointIndex-3..pointIndex-1, pointIndex+1) and (pointIndex-4..pointIndex-1). Occupancy is
+		// read from the parent object's name, which is set further down when an enemy is placed.
+		// The check reads up to pointIndex + 4, so for pointIndex = 63 EnemiesPoints must hold at
+		// least index 67.
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
 		{
 			// This refusal only logs and returns. Unlike the occupied-spot refusal below, it
 			// leaves the placers active and shows no error panel, so the player can pick another
@@ -29,7 +32,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 		// A spot counts as taken when its label child shows one of these markers: an enemy ("E"),
 		// "T", or a player marker. The label must stay the first child of the placer, and any new
 		// marker value has to be added here or the spot will accept an enemy.
-		if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			// On refusal every placer is hidden before the error is shown, so no second pick can
@@ -43,26 +46,27 @@ public partial class DiceSwipeControl : MonoBehaviour
 			return;
 		}
 		// The placement is sent to the opponent only after both checks pass and before it is
-		// applied locally, using the same i and j, so the remote side places the same spot.
+		// applied locally, using the same placerIndex and pointIndex, so the remote side places the
+		// same spot.
 		if (PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(i, j);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 		}
 		// EnimesPrefab[2] is the prefab used for every placement in these handlers. It spawns at
 		// the point's own position and rotation.
-		g = Instantiate(EnimesPrefab[2], EnemiesPoints[j].transform.position, EnemiesPoints[j].transform.rotation);
+		g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
 		// The rotater targets the parent of the point, and the enemy is parented to that same
 		// object, so it moves with it.
-		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-		g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
+		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 		// Renaming the parent to "Aquired" is what the five-in-a-row check reads for later
 		// placements. Changing this string in one place without the other breaks the rule.
-		EnemiesPoints[j].transform.parent.gameObject.name = "Aquired";
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 		// "E" marks the UI spot as taken for the occupancy check. The colour is cleared so the
 		// marker stays invisible and only the sprite shows.
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		// All placers are hidden after a successful placement, so each call places exactly one
 		// enemy.
 		for (int l = 0; l < EnemyPlacer.Length; l++)
@@ -98,14 +102,14 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies66()
 	{
-		int i = 66;
-		int j = 64;
-		if (EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j + 4].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j - 4].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired")
+		int placerIndex = 66;
+		int pointIndex = 64;
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for (int k = 0; k < EnemyPlacer.Length; k++)
@@ -118,15 +122,15 @@ public partial class DiceSwipeControl : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(i, j);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 		}
-		g = Instantiate(EnimesPrefab[2], EnemiesPoints[j].transform.position, EnemiesPoints[j].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-		g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
-		EnemiesPoints[j].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int l = 0; l < EnemyPlacer.Length; l++)
 		{
 			EnemyPlacer[l].SetActive(false);
@@ -153,14 +157,14 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies67()
 	{
-		int i = 67;
-		int j = 65;
-		if (EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j + 4].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j - 4].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired")
+		int placerIndex = 67;
+		int pointIndex = 65;
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for (int k = 0; k < EnemyPlacer.Length; k++)
@@ -173,15 +177,15 @@ public partial class DiceSwipeControl : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(i, j);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 		}
-		g = Instantiate(EnimesPrefab[2], EnemiesPoints[j].transform.position, EnemiesPoints[j].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-		g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
-		EnemiesPoints[j].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int l = 0; l < EnemyPlacer.Length; l++)
 		{
 			EnemyPlacer[l].SetActive(false);
@@ -208,14 +212,14 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies68()
 	{
-		int i = 68;
-		int j = 66;
-		if (EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j + 4].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j - 4].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired")
+		int placerIndex = 68;
+		int pointIndex = 66;
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for (int k = 0; k < EnemyPlacer.Length; k++)
@@ -228,15 +232,15 @@ public partial class DiceSwipeControl : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("quickgame") == 1)
 		{
-			onlinePart.EnemyPlacerMultiplayer(i, j);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 		}
-		g = Instantiate(EnimesPrefab[2], EnemiesPoints[j].transform.position, EnemiesPoints[j].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-		g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
-		EnemiesPoints[j].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int l = 0; l < EnemyPlacer.Length; l++)
 		{
 			EnemyPlacer[l].SetActive(false);
@@ -264,14 +268,14 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies69()
 	{
-		int i = 69;
-		int j = 67;
-		if (EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j + 4].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j + 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j + 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j + 1].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired" || EnemiesPoints[j - 4].transform.parent.name == "Aquired" && EnemiesPoints[j - 3].transform.parent.name == "Aquired" && EnemiesPoints[j - 2].transform.parent.name == "Aquired" && EnemiesPoints[j - 1].transform.parent.name == "Aquired")
+		int placerIndex = 69;
+		int pointIndex = 67;
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired" || EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for (int k = 0; k < EnemyPlacer.Length; k++)
@@ -286,15 +290,15 @@ public partial class DiceSwipeControl : MonoBehaviour
 		{
 			// As in the other handlers, the send to the opponent happens before the local
 			// Instantiate, and only after both refusal checks have passed.
-			onlinePart.EnemyPlacerMultiplayer(i, j);
+			onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
 		}
-		g = Instantiate(EnimesPrefab[2], EnemiesPoints[j].transform.position, EnemiesPoints[j].transform.rotation);
-		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-		g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
-		EnemiesPoints[j].transform.parent.gameObject.name = "Aquired";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-		EnemyPlacer[i].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-		EnemyPlacer[i].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+		g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+		g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 		for (int l = 0; l < EnemyPlacer.Length; l++)
 		{
 			EnemyPlacer[l].SetActive(false);

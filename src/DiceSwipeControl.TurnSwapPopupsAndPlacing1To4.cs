@@ -717,10 +717,10 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public void PlacingEnemies4()
     {
-        // Value is the square number and temps is its point index (Value - 2). With Value 4, temps
-        // is 2.
-        int Value = 4;
-        int temps = 2;
+        // placerIndex is the square number and pointIndex is its point index (placerIndex - 2).
+        // With placerIndex 4, pointIndex is 2.
+        int placerIndex = 4;
+        int pointIndex = 2;
 
 
 
@@ -731,24 +731,24 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        // With temps 2, three windows are checked: points 3 to 6, points 1 and 3 to 5, and points
-        // 0, 1, 3 and 4. If any window is fully taken, point 2 would make a fifth consecutive
-        // enemy.
-        if (EnemiesPoints[temps+1].transform.parent.name == "Aquired" && EnemiesPoints[temps+2].transform.parent.name == "Aquired" && EnemiesPoints[temps+3].transform.parent.name == "Aquired" && EnemiesPoints[temps+4].transform.parent.name == "Aquired")
+        // With pointIndex 2, three windows are checked: points 3 to 6, points 1 and 3 to 5, and
+        // points 0, 1, 3 and 4. If any window is fully taken, point 2 would make a fifth
+        // consecutive enemy.
+        if (EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
         }
 
         else
         {
-            if (EnemiesPoints[temps + 1].transform.parent.name == "Aquired" && EnemiesPoints[temps + 2].transform.parent.name == "Aquired" && EnemiesPoints[temps + 3].transform.parent.name == "Aquired" && EnemiesPoints[temps -1].transform.parent.name == "Aquired")
+            if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex -1].transform.parent.name == "Aquired")
             {
                 Debug.Log("sorry can't place more than 4 consective points");
             }
 
             else
             {
-                if (EnemiesPoints[temps + 1].transform.parent.name == "Aquired" && EnemiesPoints[temps + 2].transform.parent.name == "Aquired" && EnemiesPoints[temps - 2].transform.parent.name == "Aquired" && EnemiesPoints[temps - 1].transform.parent.name == "Aquired")
+                if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
                 {
                     Debug.Log("sorry can't place more than 4 consective points");
                 }
@@ -756,7 +756,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 else
                 {
 
-                    if (EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                    if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                     {
                         Debug.Log("can't place enemy here");
                         for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -771,20 +771,20 @@ public partial class DiceSwipeControl : MonoBehaviour
                     {
                         if (PlayerPrefs.GetInt("quickgame") == 1)
                         {
-                            onlinePart.EnemyPlacerMultiplayer(Value, temps);
+                            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
                         }
 
 
                         // The enemy is parented under the point's parent, and its rotater targets
                         // that parent.
-                        g = Instantiate(EnimesPrefab[0], EnemiesPoints[temps].transform.position, EnemiesPoints[temps].transform.rotation);
-                        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[temps].transform.parent;
-                        g.transform.parent = EnemiesPoints[temps].transform.parent.gameObject.transform;
-                        EnemiesPoints[temps].transform.parent.gameObject.name = "Aquired";
+                        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+                        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+                        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+                        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
-                        EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-                        EnemyPlacer[Value].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-                        EnemyPlacer[Value].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+                        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+                        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+                        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
 
 

@@ -17,7 +17,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		{
 			RandomEnemy=2;
 		}
-	 g= Instantiate (EnimesPrefab[RandomEnemy],EnemiesPoints[b].transform.position, EnemiesPoints[b].transform.rotation) as GameObject;
+	 g= Instantiate (EnimesPrefab[RandomEnemy],EnemiesPoints[b].transform.position, EnemiesPoints[b].transform.rotation);
     	g.GetComponent<enemyRotaterScript>().target=EnemiesPoints[b].transform.parent;
 		g.transform.parent = EnemiesPoints[b].transform.parent.gameObject.transform;
 		// Renaming the spot's parent to "Aquired" marks the spot as taken.

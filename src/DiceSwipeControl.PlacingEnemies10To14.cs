@@ -73,7 +73,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(index, arrayOrder);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation);
             // The spawned enemy's rotation target is the point's parent, which is the same object
             // it is attached to.
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[arrayOrder].transform.parent;
@@ -172,7 +172,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(index, arrayOrder);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[arrayOrder].transform.parent;
             g.transform.parent = EnemiesPoints[arrayOrder].transform.parent.gameObject.transform;
             // This name must match the string the run checks look for.
@@ -260,7 +260,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(index, arrayOrder);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[arrayOrder].transform.parent;
             g.transform.parent = EnemiesPoints[arrayOrder].transform.parent.gameObject.transform;
             // This name is what makes point 10 count in later run checks.
@@ -348,7 +348,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(index, arrayOrder);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[arrayOrder].transform.parent;
             g.transform.parent = EnemiesPoints[arrayOrder].transform.parent.gameObject.transform;
             // This name is what makes point 11 count in later run checks.
@@ -439,7 +439,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(index, arrayOrder);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[0], EnemiesPoints[arrayOrder].transform.position, EnemiesPoints[arrayOrder].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[arrayOrder].transform.parent;
             g.transform.parent = EnemiesPoints[arrayOrder].transform.parent.gameObject.transform;
             // This name is what makes point 12 count in later run checks.

@@ -71,7 +71,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             // Prefab slot 1 is spawned at the point's own position and rotation. The field g is
             // overwritten on every placement, so it only ever refers to the latest enemy.
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // The enemy is parented under the point's parent. Renaming that parent to "Aquired" on
             // the next line is what the five-in-a-row checks read on later placements.
@@ -178,7 +178,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
@@ -278,7 +278,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
@@ -374,7 +374,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.
@@ -471,7 +471,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = (GameObject)Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Renaming the parent marks this point as occupied for future window checks.

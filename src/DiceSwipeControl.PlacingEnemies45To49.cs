@@ -90,7 +90,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             // The enemy is parented to the point's parent object. That parent is then renamed
             // "Aquired", which is the name the five-in-a-row checks read.
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is the only record of occupancy that those checks use. Renaming this
@@ -221,7 +221,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
@@ -337,7 +337,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
@@ -454,7 +454,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
@@ -572,7 +572,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation) as GameObject;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";

@@ -71,7 +71,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			}
 
 			// The enemy prefab at index 1 is spawned at the point's position and rotation.
-			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation);
 			// The rotater targets the square (the point's parent), not the point itself.
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointPos].transform.parent;
 			// The enemy is parented under the square, so it moves with the square.
@@ -176,7 +176,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(placerPos,pointPos);
 			}
 
-			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointPos].transform.parent;
 			g.transform.parent = EnemiesPoints [pointPos].transform.parent.gameObject.transform;
 			// The square is marked "Aquired" so that later run tests count it.
@@ -265,7 +265,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(placerPos,pointPos);
 			}
 
-			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointPos].transform.parent;
 			g.transform.parent = EnemiesPoints [pointPos].transform.parent.gameObject.transform;
 			// The square is marked "Aquired" so that later run tests count it.
@@ -355,7 +355,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(placerPos,pointPos);
 			}
 
-			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointPos].transform.parent;
 			g.transform.parent = EnemiesPoints [pointPos].transform.parent.gameObject.transform;
 			// The square is marked "Aquired" so that later run tests count it.
@@ -448,7 +448,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(placerPos,pointPos);
 			}
 
-			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab[1], EnemiesPoints[pointPos].transform.position, EnemiesPoints[pointPos].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointPos].transform.parent;
 			g.transform.parent = EnemiesPoints [pointPos].transform.parent.gameObject.transform;
 			// The square is marked "Aquired" so that later run tests count it.

@@ -93,7 +93,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 }
                 // The new enemy takes the point's position and rotation. It is parented under the
                 // point's parent, the same object whose name the run checks read.
-                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation) as GameObject;
+                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation);
 				g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemyLocationNum].transform.parent;
 				g.transform.parent = EnemiesPoints[enemyLocationNum].transform.parent.gameObject.transform;
 				// Renaming the parent to "Aquired" is what the run checks of every square test.
@@ -226,7 +226,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                     // The other side is notified before the local spawn, as for square 75.
                     onlinePart.EnemyPlacerMultiplayer(placingLocationnum, enemyLocationNum);
                 }
-                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation) as GameObject;
+                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation);
                 g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemyLocationNum].transform.parent;
                 g.transform.parent = EnemiesPoints[enemyLocationNum].transform.parent.gameObject.transform;
                 // This point's parent is marked "Aquired", so later run checks on nearby squares
@@ -351,7 +351,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                     // The online call sends square 77 and point 75 before the local state changes.
                     onlinePart.EnemyPlacerMultiplayer(placingLocationnum, enemyLocationNum);
                 }
-                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation) as GameObject;
+                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation);
                 g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemyLocationNum].transform.parent;
                 g.transform.parent = EnemiesPoints[enemyLocationNum].transform.parent.gameObject.transform;
                 // Marking the parent lets the run windows of squares 73 to 81 see this point as
@@ -476,7 +476,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                     // The other side is notified with square 78 and point 76.
                     onlinePart.EnemyPlacerMultiplayer(placingLocationnum, enemyLocationNum);
                 }
-                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation) as GameObject;
+                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation);
                 g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemyLocationNum].transform.parent;
                 g.transform.parent = EnemiesPoints[enemyLocationNum].transform.parent.gameObject.transform;
                 // The "Aquired" name is the only state the run checks read, so anything that
@@ -602,7 +602,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                     // spawn.
                     onlinePart.EnemyPlacerMultiplayer(placingLocationnum, enemyLocationNum);
                 }
-                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation) as GameObject;
+                g = Instantiate(EnimesPrefab[2], EnemiesPoints[enemyLocationNum].transform.position, EnemiesPoints[enemyLocationNum].transform.rotation);
                 g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[enemyLocationNum].transform.parent;
                 g.transform.parent = EnemiesPoints[enemyLocationNum].transform.parent.gameObject.transform;
                 // Marking point 77 affects the run checks of squares whose windows include it.

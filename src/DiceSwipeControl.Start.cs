@@ -80,7 +80,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
                 int num = UnityEngine.Random.Range(0, PointsofLudo.Length);
                 // The 0.13 lift sets the coin slightly above the point so it does not sink into
                 // the tile.
-                GameObject newcoin = (GameObject)Instantiate(CoinPrefab, new Vector3(PointsofLudo[num].transform.position.x, PointsofLudo[num].transform.position.y + 0.13f, PointsofLudo[num].transform.position.z), PointsofLudo[num].transform.rotation);
+                GameObject newcoin = Instantiate(CoinPrefab, new Vector3(PointsofLudo[num].transform.position.x, PointsofLudo[num].transform.position.y + 0.13f, PointsofLudo[num].transform.position.z), PointsofLudo[num].transform.rotation);
                 Debug.Log("coin generating");
             }
         }
@@ -133,11 +133,11 @@ public partial class DiceSwipeControl : MonoBehaviour {
                 int level = UnityEngine.Random.Range(0, EnimesPrefab.Length);
 
                 if (EnemiesPoints[num].transform.parent.gameObject.transform.parent.gameObject.name == "Forest") {
-                    g = (GameObject)Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
+                    g = Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
                 } else if (EnemiesPoints[num].transform.parent.gameObject.transform.parent.gameObject.name == "Desert") {
-                    g = (GameObject)Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
+                    g = Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
                 } else if (EnemiesPoints[num].transform.parent.gameObject.transform.parent.gameObject.name == "Snow") {
-                    g = (GameObject)Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
+                    g = Instantiate(EnimesPrefab[level], EnemiesPoints[num].transform.position, EnemiesPoints[num].transform.rotation);
                 }
                 // The trap is parented to the square itself, not to the spawn point, and rotates
                 // toward that square.
@@ -241,7 +241,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // m is drawn again for each fixed square, so the same layout can get a different mix
             // of fire, needle and fan traps.
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[3].transform.position, EnemiesPoints[3].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[3].transform.position, EnemiesPoints[3].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[3].transform.parent.transform;
             g.transform.parent = EnemiesPoints[3].transform.parent.gameObject.transform;
             // The square is marked "Aquired" just as in the random layout, so code that checks
@@ -265,7 +265,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[18].transform.position, EnemiesPoints[18].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[18].transform.position, EnemiesPoints[18].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[18].transform.parent.transform;
             g.transform.parent = EnemiesPoints[18].transform.parent.gameObject.transform;
             EnemiesPoints[18].transform.parent.gameObject.name = "Aquired";
@@ -288,7 +288,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[34].transform.position, EnemiesPoints[34].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[34].transform.position, EnemiesPoints[34].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[34].transform.parent.transform;
             g.transform.parent = EnemiesPoints[34].transform.parent.gameObject.transform;
             EnemiesPoints[34].transform.parent.gameObject.name = "Aquired";
@@ -310,7 +310,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[60].transform.position, EnemiesPoints[60].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[60].transform.position, EnemiesPoints[60].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[60].transform.parent.transform;
             g.transform.parent = EnemiesPoints[60].transform.parent.gameObject.transform;
             EnemiesPoints[60].transform.parent.gameObject.name = "Aquired";
@@ -333,7 +333,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[88].transform.position, EnemiesPoints[88].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[88].transform.position, EnemiesPoints[88].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[88].transform.parent.transform;
             g.transform.parent = EnemiesPoints[88].transform.parent.gameObject.transform;
             EnemiesPoints[88].transform.parent.gameObject.name = "Aquired";
@@ -407,7 +407,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[3].transform.position, EnemiesPoints[3].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[3].transform.position, EnemiesPoints[3].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[3].transform.parent.transform;
             g.transform.parent = EnemiesPoints[3].transform.parent.gameObject.transform;
             EnemiesPoints[3].transform.parent.gameObject.name = "Aquired";
@@ -429,7 +429,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[18].transform.position, EnemiesPoints[18].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[18].transform.position, EnemiesPoints[18].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[18].transform.parent.transform;
             g.transform.parent = EnemiesPoints[18].transform.parent.gameObject.transform;
             EnemiesPoints[18].transform.parent.gameObject.name = "Aquired";
@@ -452,7 +452,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[34].transform.position, EnemiesPoints[34].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[34].transform.position, EnemiesPoints[34].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[34].transform.parent.transform;
             g.transform.parent = EnemiesPoints[34].transform.parent.gameObject.transform;
             EnemiesPoints[34].transform.parent.gameObject.name = "Aquired";
@@ -474,7 +474,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[60].transform.position, EnemiesPoints[60].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[60].transform.position, EnemiesPoints[60].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[60].transform.parent.transform;
             g.transform.parent = EnemiesPoints[60].transform.parent.gameObject.transform;
             EnemiesPoints[60].transform.parent.gameObject.name = "Aquired";
@@ -497,7 +497,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[88].transform.position, EnemiesPoints[88].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[88].transform.position, EnemiesPoints[88].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[88].transform.parent.transform;
             g.transform.parent = EnemiesPoints[88].transform.parent.gameObject.transform;
             EnemiesPoints[88].transform.parent.gameObject.name = "Aquired";
@@ -520,7 +520,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[43].transform.position, EnemiesPoints[43].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[43].transform.position, EnemiesPoints[43].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[43].transform.parent.transform;
             g.transform.parent = EnemiesPoints[43].transform.parent.gameObject.transform;
             EnemiesPoints[43].transform.parent.gameObject.name = "Aquired";
@@ -543,7 +543,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
             m = UnityEngine.Random.Range(0, EnimesPrefab.Length);
-            g = (GameObject)Instantiate(EnimesPrefab[m], EnemiesPoints[78].transform.position, EnemiesPoints[78].transform.rotation);
+            g = Instantiate(EnimesPrefab[m], EnemiesPoints[78].transform.position, EnemiesPoints[78].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[78].transform.parent.transform;
             g.transform.parent = EnemiesPoints[78].transform.parent.gameObject.transform;
             EnemiesPoints[78].transform.parent.gameObject.name = "Aquired";

@@ -446,44 +446,35 @@ public partial class DiceSwipeControl : MonoBehaviour
 			PlayerOneMultiplayerStoper.SetActive(true);
 			PlayerTwoMultiplayerStoper.SetActive(true);
 			
-			// The temp variables are references, not copies. The order is what keeps values
-			// intact: each P1 rect must read from P2 before P2 is overwritten with the P3 layout.
-			// Reversing the two blocks would give P1 the P3 layout.
-			RectTransform P1Dicetemp=P1EmojiAera;
-			RectTransform P2Dicetemp=P2EmojiAera;
-			
-			P1EmojiAera.anchorMax=P2Dicetemp.anchorMax;
-			P1EmojiAera.anchorMin=P2Dicetemp.anchorMin;
-			P1EmojiAera.position=P2Dicetemp.position;
-			P1EmojiAera.sizeDelta=P2Dicetemp.sizeDelta;
+			// The order is what keeps values intact: each P1 rect must read from P2 before P2 is
+			// overwritten with the P3 layout. Reversing the two blocks would give P1 the P3 layout.
+			P1EmojiAera.anchorMax=P2EmojiAera.anchorMax;
+			P1EmojiAera.anchorMin=P2EmojiAera.anchorMin;
+			P1EmojiAera.position=P2EmojiAera.position;
+			P1EmojiAera.sizeDelta=P2EmojiAera.sizeDelta;
 			
 			P2EmojiAera.anchorMax=P3EmojiAera.anchorMax;
 			P2EmojiAera.anchorMin=P3EmojiAera.anchorMin;
 			P2EmojiAera.position=P3EmojiAera.position;
 			P2EmojiAera.sizeDelta=P3EmojiAera.sizeDelta;
 			
-			P1Dicetemp=P1ChatAera;
-			P2Dicetemp=P2ChatAera;
-			
-			P1ChatAera.anchorMax=P2Dicetemp.anchorMax;
-			P1ChatAera.anchorMin=P2Dicetemp.anchorMin;
-			P1ChatAera.position=P2Dicetemp.position;
-			P1ChatAera.sizeDelta=P2Dicetemp.sizeDelta;
+			P1ChatAera.anchorMax=P2ChatAera.anchorMax;
+			P1ChatAera.anchorMin=P2ChatAera.anchorMin;
+			P1ChatAera.position=P2ChatAera.position;
+			P1ChatAera.sizeDelta=P2ChatAera.sizeDelta;
 			
 			P2ChatAera.anchorMax=P3ChatAera.anchorMax;
 			P2ChatAera.anchorMin=P3ChatAera.anchorMin;
 			P2ChatAera.position=P3ChatAera.position;
 			P2ChatAera.sizeDelta=P3ChatAera.sizeDelta;
-			P1Dicetemp=P1Arrow;
-			P2Dicetemp=P2Arrow;
 			
-			P1Arrow.anchorMax=P2Dicetemp.anchorMax;
-			P1Arrow.anchorMin=P2Dicetemp.anchorMin;
-			P1Arrow.position=P2Dicetemp.position;
-			P1Arrow.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Arrow.anchorMax=P2Arrow.anchorMax;
+			P1Arrow.anchorMin=P2Arrow.anchorMin;
+			P1Arrow.position=P2Arrow.position;
+			P1Arrow.sizeDelta=P2Arrow.sizeDelta;
 			// Arrows are the only elements whose rotation is copied as well, since their pointing
 			// direction differs per side.
-			P1Arrow.rotation=P2Dicetemp.rotation;
+			P1Arrow.rotation=P2Arrow.rotation;
 			
 			P2Arrow.anchorMax=P3Arrow.anchorMax;
 			P2Arrow.anchorMin=P3Arrow.anchorMin;
@@ -491,78 +482,60 @@ public partial class DiceSwipeControl : MonoBehaviour
 			P2Arrow.sizeDelta=P3Arrow.sizeDelta;
 			P2Arrow.rotation=P3Arrow.rotation;
 			
-			P1Dicetemp=P1Pic;
-			P2Dicetemp=P2Pic;
-			
-			P1Pic.anchorMax=P2Dicetemp.anchorMax;
-			P1Pic.anchorMin=P2Dicetemp.anchorMin;
-			P1Pic.position=P2Dicetemp.position;
-			P1Pic.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Pic.anchorMax=P2Pic.anchorMax;
+			P1Pic.anchorMin=P2Pic.anchorMin;
+			P1Pic.position=P2Pic.position;
+			P1Pic.sizeDelta=P2Pic.sizeDelta;
 			
 			P2Pic.anchorMax=P3Pic.anchorMax;
 			P2Pic.anchorMin=P3Pic.anchorMin;
 			P2Pic.position=P3Pic.position;
 			P2Pic.sizeDelta=P3Pic.sizeDelta;
 			
-			P1Dicetemp=P1Dice;
-			P2Dicetemp=P2Dice;
-			
-			P1Dice.anchorMax=P2Dicetemp.anchorMax;
-			P1Dice.anchorMin=P2Dicetemp.anchorMin;
-			P1Dice.position=P2Dicetemp.position;
-			P1Dice.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Dice.anchorMax=P2Dice.anchorMax;
+			P1Dice.anchorMin=P2Dice.anchorMin;
+			P1Dice.position=P2Dice.position;
+			P1Dice.sizeDelta=P2Dice.sizeDelta;
 			
 			P2Dice.anchorMax=P3Dice.anchorMax;
 			P2Dice.anchorMin=P3Dice.anchorMin;
 			P2Dice.position=P3Dice.position;
 			P2Dice.sizeDelta=P3Dice.sizeDelta;
 			
-			P1Dicetemp=P1Shield;
-			P2Dicetemp=P2Shield;
-			
-			P1Shield.anchorMax=P2Dicetemp.anchorMax;
-			P1Shield.anchorMin=P2Dicetemp.anchorMin;
-			P1Shield.position=P2Dicetemp.position;
-			P1Shield.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Shield.anchorMax=P2Shield.anchorMax;
+			P1Shield.anchorMin=P2Shield.anchorMin;
+			P1Shield.position=P2Shield.position;
+			P1Shield.sizeDelta=P2Shield.sizeDelta;
 			
 			P2Shield.anchorMax=P3Shield.anchorMax;
 			P2Shield.anchorMin=P3Shield.anchorMin;
 			P2Shield.position=P3Shield.position;
 			P2Shield.sizeDelta=P3Shield.sizeDelta;
 			
-			P1Dicetemp=P1Enemy;
-			P2Dicetemp=P2Enemy;
-			
-			P1Enemy.anchorMax=P2Dicetemp.anchorMax;
-			P1Enemy.anchorMin=P2Dicetemp.anchorMin;
-			P1Enemy.position=P2Dicetemp.position;
-			P1Enemy.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Enemy.anchorMax=P2Enemy.anchorMax;
+			P1Enemy.anchorMin=P2Enemy.anchorMin;
+			P1Enemy.position=P2Enemy.position;
+			P1Enemy.sizeDelta=P2Enemy.sizeDelta;
 			
 			P2Enemy.anchorMax=P3Enemy.anchorMax;
 			P2Enemy.anchorMin=P3Enemy.anchorMin;
 			P2Enemy.position=P3Enemy.position;
 			P2Enemy.sizeDelta=P3Enemy.sizeDelta;
 			
-			P1Dicetemp=P1Auto;
-			P2Dicetemp=P2Auto;
-			
-			P1Auto.anchorMax=P2Dicetemp.anchorMax;
-			P1Auto.anchorMin=P2Dicetemp.anchorMin;
-			P1Auto.position=P2Dicetemp.position;
-			P1Auto.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Auto.anchorMax=P2Auto.anchorMax;
+			P1Auto.anchorMin=P2Auto.anchorMin;
+			P1Auto.position=P2Auto.position;
+			P1Auto.sizeDelta=P2Auto.sizeDelta;
 			
 			P2Auto.anchorMax=P3Auto.anchorMax;
 			P2Auto.anchorMin=P3Auto.anchorMin;
 			P2Auto.position=P3Auto.position;
 			P2Auto.sizeDelta=P3Auto.sizeDelta;
 			
-			P1Dicetemp=P1Stopper;
-			P2Dicetemp=P2Stopper;
-			
-			P1Stopper.anchorMax=P2Dicetemp.anchorMax;
-			P1Stopper.anchorMin=P2Dicetemp.anchorMin;
-			P1Stopper.position=P2Dicetemp.position;
-			P1Stopper.sizeDelta=P2Dicetemp.sizeDelta;
+			P1Stopper.anchorMax=P2Stopper.anchorMax;
+			P1Stopper.anchorMin=P2Stopper.anchorMin;
+			P1Stopper.position=P2Stopper.position;
+			P1Stopper.sizeDelta=P2Stopper.sizeDelta;
 			
 			P2Stopper.anchorMax=P3Stopper.anchorMax;
 			P2Stopper.anchorMin=P3Stopper.anchorMin;

@@ -62,12 +62,12 @@ public class AdsLoader : MonoBehaviour
 
         GameInfo gameInfo = JsonUtility.FromJson<GameInfo>(result);
 
-        using WWW imageUrl = new WWW(gameInfo.image);
+        using WWW imageDownload = new WWW(gameInfo.image);
         pkg = gameInfo.pkg;
-        yield return imageUrl;
+        yield return imageDownload;
 
         RawImage image = this.GetComponent<RawImage>();
-        image.texture = imageUrl.texture;
+        image.texture = imageDownload.texture;
 
         if (!pkg.Equals(gamePkg))
         {

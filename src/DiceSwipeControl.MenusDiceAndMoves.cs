@@ -296,13 +296,13 @@ public partial class DiceSwipeControl : MonoBehaviour
             playerOneDice.sprite = DiceSprites[ UnityEngine.Random.Range(0,5)];
             yield return new WaitForSeconds(0.01f);
 
-            // Each pass starts a new copy of this coroutine and bumps temp, so about 30 frames of
-            // 0.01 s play before the final face shows. temp is never reset here, so later rolls
-            // depend on it being reset elsewhere.
-            if (temp < 30)
+            // Each pass starts a new copy of this coroutine and bumps diceAnimationSteps, so about
+            // 30 frames of 0.01 s play before the final face shows. diceAnimationSteps is never
+            // reset here, so later rolls depend on it being reset elsewhere.
+            if (diceAnimationSteps < 30)
             {
                 StartCoroutine(Diceanimation());
-                temp++;
+                diceAnimationSteps++;
             }
             else
             {
@@ -324,10 +324,10 @@ public partial class DiceSwipeControl : MonoBehaviour
             playerTwoDice.sprite = DiceSprites[ UnityEngine.Random.Range(0,5)];
             yield return new WaitForSeconds(0.01f);
 
-            if (temp < 30)
+            if (diceAnimationSteps < 30)
             {
                 StartCoroutine(Diceanimation());
-                temp++;
+                diceAnimationSteps++;
             }
             else
             {

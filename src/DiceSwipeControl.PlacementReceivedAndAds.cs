@@ -3,28 +3,28 @@ using UnityEngine.UI;
 using GoogleMobileAds.Api;
 public partial class DiceSwipeControl : MonoBehaviour {
 	/// <summary>
-	/// n picks the enemy type and the placer button; b picks the board spot. n from 0 to 32 gives
-	/// type 0, 33 to 64 type 1, 65 and above type 2.
+	/// placerIndex picks the enemy type and the placer button; pointIndex picks the board spot.
+	/// placerIndex from 0 to 32 gives type 0, 33 to 64 type 1, 65 and above type 2.
 	/// </summary>
-	public void EnemyPlacerMultiPlayerReceive(int n,int b)
+	public void EnemyPlacerMultiPlayerReceive(int placerIndex,int pointIndex)
 	{
-		int RandomEnemy;
-		if (n <33) {
-			RandomEnemy=0;
-		} else if (n<65){
-			RandomEnemy=1;
+		int enemyType;
+		if (placerIndex <33) {
+			enemyType=0;
+		} else if (placerIndex<65){
+			enemyType=1;
 		} else 
 		{
-			RandomEnemy=2;
+			enemyType=2;
 		}
-	 g= Instantiate (EnimesPrefab[RandomEnemy],EnemiesPoints[b].transform.position, EnemiesPoints[b].transform.rotation);
-    	g.GetComponent<enemyRotaterScript>().target=EnemiesPoints[b].transform.parent;
-		g.transform.parent = EnemiesPoints[b].transform.parent.gameObject.transform;
+	 g= Instantiate (EnimesPrefab[enemyType],EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+    	g.GetComponent<enemyRotaterScript>().target=EnemiesPoints[pointIndex].transform.parent;
+		g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 		// Renaming the spot's parent to "Aquired" marks the spot as taken.
-		EnemiesPoints[b].transform.parent.gameObject.name="Aquired";
-		EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().text="E";
-		EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().color=Color.clear;
-		EnemyPlacer[n].GetComponent<Image>().sprite=EnemyPlaceEnemy;
+		EnemiesPoints[pointIndex].transform.parent.gameObject.name="Aquired";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text="E";
+		EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color=Color.clear;
+		EnemyPlacer[placerIndex].GetComponent<Image>().sprite=EnemyPlaceEnemy;
 
 		// An interactable player one button means player one placed this enemy; otherwise player
 		// two did.

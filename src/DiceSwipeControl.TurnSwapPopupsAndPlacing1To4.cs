@@ -311,13 +311,13 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-        // Both timer rings start full and in their player colours. temp is cleared so the timer
-        // count for the new turn starts from zero.
+        // Both timer rings start full and in their player colours. diceAnimationSteps is cleared so
+        // the dice animation of the new turn starts from zero.
         playerOneTimer.fillAmount = 1;
         playerTwoTimer.fillAmount = 1;
         playerOneTimer.color = playeronecolor;
         playerTwoTimer.color = playertwocolor;
-        temp = 0;
+        diceAnimationSteps = 0;
 
 
 

@@ -26,7 +26,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 	public bool ison,isoff;
 	public bool receive;
 	public GameObject PleaseWaitToLoad;
-	bool valuerid=true;
+	bool toggleChangeByUser=true;
 	public AudioSource runMusic;
 	public AudioSource backgroundnewMusic;
 	public float runmusictime,runmusictime1;
@@ -117,7 +117,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 	
 	public int playerOneCurrentValue=0;
 	public int playerTwoCurrentValue=0;
-	int temp=0;
+	int diceAnimationSteps=0;
 	
 	public GameObject Cameramain;
 	
@@ -217,10 +217,10 @@ public partial class DiceSwipeControl : MonoBehaviour
 			fastforward=!fastforward;
 		}
 		else{
-			// AcceptFastFowardRequest and fastforwardcancelReceive clear valuerid before setting
-			// the toggle from code. The next call then only re-arms the flag, so it neither flips
-			// fastforward nor sends anything back to the other player.
-			if(valuerid){
+			// AcceptFastFowardRequest and fastforwardcancelReceive clear toggleChangeByUser before
+			// setting the toggle from code. The next call then only re-arms the flag, so it neither
+			// flips fastforward nor sends anything back to the other player.
+			if(toggleChangeByUser){
 				fastforward=!fastforward;
 				if(fastforward){
 					fastforwordContainer.SetActive(false);
@@ -236,7 +236,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 				}
 			}
 			else{
-				valuerid=true;
+				toggleChangeByUser=true;
 			}
 		}
 	}
@@ -254,11 +254,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The other player cancelled. valuerid is cleared before isOn is forced off, so the handler
-	/// call this may trigger does not send a second cancel.
+	/// The other player cancelled. toggleChangeByUser is cleared before isOn is forced off, so the
+	/// handler call this may trigger does not send a second cancel.
 	/// </summary>
 	public void fastforwardcancelReceive(){
-		valuerid=false;
+		toggleChangeByUser=false;
 		fastforward=!fastforward;
 		multifastforwordon=false;
 		toggelfastforword.isOn=false;
@@ -270,11 +270,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// valuerid is cleared before isOn is set, so a toggle callback from that change does not send
-	/// a new request back.
+	/// toggleChangeByUser is cleared before isOn is set, so a toggle callback from that change does
+	/// not send a new request back.
 	/// </summary>
 	public void AcceptFastFowardRequest(){
-		valuerid=false;
+		toggleChangeByUser=false;
 		RequestReceive.SetActive(false);
 		multifastforwordon=true;
 		onlinePart.FastForwordRequestAccept();

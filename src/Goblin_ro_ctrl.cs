@@ -103,8 +103,8 @@ public class Goblin_ro_ctrl : MonoBehaviour {
     
     if(Input.GetKeyDown("u"))
     {
-      int tt = Random.Range(0,2);
-      if(tt == 0)
+      int randomMove = Random.Range(0,2);
+      if(randomMove == 0)
       {
         anim.SetInteger("moving", 10);
       }
